@@ -1,0 +1,13 @@
+using Sellaza.Epayment.Common.DataContracts;
+using Sellaza.Epayment.Ftx.DataContracts;
+
+namespace Sellaza.Epayment.Ftx.DataContracts
+{
+    /// <summary>
+    /// Only member, so default(AuthenticationVersionDTO) is X002.
+    /// </summary>
+    public enum AuthenticationVersionDTO
+    {
+        X002
+    }
+}

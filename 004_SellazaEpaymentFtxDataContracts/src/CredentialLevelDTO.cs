@@ -1,0 +1,14 @@
+using Sellaza.Epayment.Ftx.DataContracts;
+
+namespace Sellaza.Epayment.Ftx.DataContracts
+{
+	/// <summary>
+	/// All is 0 and the default, so an uninitialized value means the full credential set.
+	/// </summary>
+	public enum CredentialLevelDTO
+	{
+		All,
+		NoPassword,
+		NoCredentials
+	}
+}

@@ -1,0 +1,13 @@
+using Sellaza.Epayment.Common.DataContracts;
+using Sellaza.Epayment.Ftx.DataContracts;
+
+namespace Sellaza.Epayment.Ftx.DataContracts
+{
+    /// <summary>
+    /// Only member, so the default value is E002.
+    /// </summary>
+    public enum CryptoVersionDTO
+    {
+        E002
+    }
+}
