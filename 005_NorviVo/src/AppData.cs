@@ -1,4 +1,3 @@
-using NorviVo.Forms;
 using NorviVo.Models;
 using Newtonsoft.Json;
 using System;

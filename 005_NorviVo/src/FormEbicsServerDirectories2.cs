@@ -8,7 +8,7 @@ using System.IO;
 using System.Linq;
 using System.Text;
 using System.Windows.Forms;
-using static EbicsServerDotNet2.Models.TestAutomationRequest;
+using EbicsServerDotNet2.Models.TestAutomationRequest;
 using File = EbicsServerDotNet2.Models.File;
 
 namespace NorviVo
@@ -500,8 +500,23 @@ namespace NorviVo
                                     MessageBoxButtons.YesNo,
                                     MessageBoxIcon.Warning) == DialogResult.Yes)
                 {
-                    // The confirmation appears before the items are removed. Removal only touches
-                    // the list view entries.
+                    DateTime regardDataSentTime = DateTime.Now;
+                    // Like a download, a deletion gets a fresh target id and overwrites
+                    // jtdTargetFile. The JTD button then fetches the server's DEL result.
+                    targetId = Guid.NewGuid();
+                    textBoxTargetId.Text = targetId.ToString("D");
+
+                    var testAutomationFileListRequest = CreateTestAutomationFileListRequest(targetId, TestAutomationJob.DEL, selectedFiles);
+
+                    var srcFile = Path.Combine(ftxInstallPath, "Tmp", $"{ebicsHostId}.{ebicsPartnerId}.{ebicsUserId}.{uploadAdminOrderType}.{targetId:D}.{regardDataSentTime:yyyyMMddHHmmss.fff}.DEL.Json");
+                    jtdTargetFile = Path.Combine(ftxInstallPath, "Data", $"{ebicsHostId}.{ebicsPartnerId}.{ebicsUserId}.{downldAdminOrderType}.{targetId:D}.{regardDataSentTime:yyyyMMddHHmmss.fff}.DEL.json");
+                    jtdTargetFileType = TestAutomationJob.DEL;
+                    System.IO.File.WriteAllText(srcFile, testAutomationFileListRequest, new UTF8Encoding(false));
+
+                    ExecuteAutomationTestRequest(uploadAdminOrderType, srcFile);
+
+                    // The DEL request has been sent to the server, so the files leave the list view
+                    // too.
                     MessageBox.Show($"Deletion of {selectedFiles.Count} file(s) completed.", "Delete", MessageBoxButtons.OK, MessageBoxIcon.Information);
 
                     foreach (var file in selectedFiles)
