@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 
 namespace NorviVo
@@ -11,6 +12,7 @@ namespace NorviVo
     public class FormEbicsServerDirectories : Form
     {
         private string cultureInfo;
+        private readonly EbicsServerDirectoryService directoryService;
         private TreeView treeViewDirectories;
         private ListView listViewFiles;
         private Splitter splitter;
@@ -19,11 +21,13 @@ namespace NorviVo
         /// Initialisiert eine neue Instanz der FormEbicsServerDirectories-Klasse
         /// </summary>
         /// <param name="cultureInfo">Kultur-Info für Lokalisierung</param>
-        public FormEbicsServerDirectories(string cultureInfo)
+        /// <param name="directoryService">Dienst, der die Unterverzeichnisse vom EBICS-Server liefert</param>
+        public FormEbicsServerDirectories(string cultureInfo, EbicsServerDirectoryService directoryService)
         {
             // The culture is stored before InitializeComponent runs, so it is already set when the
             // controls are created.
             this.cultureInfo = cultureInfo;
+            this.directoryService = directoryService;
             InitializeComponent();
         }
 
@@ -285,7 +289,9 @@ namespace NorviVo
         /// <returns>Liste der Unterverzeichnisse</returns>
         private List<DirectoryInfo> GetSubdirectoriesFromWebService(string path)
         {
-            return new List<DirectoryInfo>();
+            // The service resumes on the calling thread's context. Started on the thread pool, it
+            // has none, so waiting here does not block the UI thread into a deadlock.
+            return Task.Run(() => directoryService.GetSubdirectoriesAsync(path)).GetAwaiter().GetResult();
         }
 
         /// <summary>
