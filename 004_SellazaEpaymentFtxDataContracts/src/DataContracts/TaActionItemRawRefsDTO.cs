@@ -1,7 +1,6 @@
 using System;
 using System.Runtime.Serialization;
 using System.ComponentModel.DataAnnotations;
-using Sellaza.Epayment.Common.Constants;
 using Sellaza.Epayment.Common.DataContracts;
 
 namespace Sellaza.Epayment.Ftx.DataContracts.DataContracts

@@ -1,6 +1,5 @@
 using System;
 using System.Runtime.Serialization;
-using Sellaza.Epayment.Common.Constants;
 using Sellaza.Epayment.Common.DataContracts;
 
 namespace Sellaza.Epayment.Ftx.DataContracts.DataContracts
