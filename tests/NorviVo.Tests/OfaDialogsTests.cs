@@ -4,7 +4,6 @@ using System.Data;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
-using System.Threading.Tasks;
 using System.Windows.Forms;
 using Xunit;
 
@@ -161,7 +160,12 @@ namespace NorviVo.Tests
         [Fact]
         public void ExpandingInbox_LoadsItsSubfoldersOnTheUiThread()
         {
-            form.LoadDirectoryStructure(Task.Run(() => directoryService.GetRootDirectoryAsync()).Result);
+            form.LoadDirectoryStructure(new FormEbicsServerDirectories.DirectoryInfo
+            {
+                Name = "EBICS Server",
+                FullPath = "/",
+                SubDirectories = { new FormEbicsServerDirectories.DirectoryInfo { Name = "Inbox", FullPath = "/Inbox" } }
+            });
             TreeNode inbox = Control<TreeView>("treeViewDirectories").Nodes[0].Nodes[0];
 
             SynchronizationContext previous = SynchronizationContext.Current;
