@@ -63,6 +63,8 @@ namespace NorviVo.Tests
 
             Assert.Equal("Nightly", Read<TaItemRunContextDTO>(xml).CoverItemName);
             Assert.Throws<SerializationException>(() => Read<TaItemRunContextDTO>(withoutCoverItemId));
+            string itemRefWithoutName = System.Text.RegularExpressions.Regex.Replace(Write(new TaItemRefDTO { Name = "Step" }), "<Name>[^<]*</Name>", string.Empty);
+            Assert.Throws<SerializationException>(() => Read<TaItemRefDTO>(itemRefWithoutName));
         }
 
         [Fact]
@@ -76,6 +78,21 @@ namespace NorviVo.Tests
             host.Bic = "UBSWCHZH80A";
 
             Assert.Equal(new[] { "Bic=UBSWCHZH80A" }, changed);
+        }
+
+        [Fact]
+        public void RefSetters_ListenerReadsTheNewValue()
+        {
+            var dataRef = new TaDataRefDTO { Job = "DIR" };
+            var fileEntry = new TaFileDirectoryDTO { Name = "old.log" };
+            var seen = new List<string>();
+            dataRef.PropertyChanged += (sender, e) => seen.Add(e.PropertyName + "=" + dataRef.Job);
+            fileEntry.PropertyChanged += (sender, e) => seen.Add(e.PropertyName + "=" + fileEntry.Name);
+
+            dataRef.Job = "DWNLD";
+            fileEntry.Name = "server.log";
+
+            Assert.Equal(new[] { "Job=DWNLD", "Name=server.log" }, seen);
         }
 
         [Fact]

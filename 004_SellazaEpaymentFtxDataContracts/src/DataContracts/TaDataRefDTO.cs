@@ -9,6 +9,7 @@ namespace Sellaza.Epayment.Ftx.DataContracts.DataContracts
     /// host and server URL, and a request detail with its format. Id, Job, Alias, CreatedAt and
     /// ModifiedAt are required; the rest may be absent.
     /// </summary>
+    [DataContract]
     public class TaDataRefDTO : DataContractBase
     {
         #region Public Properties
@@ -33,9 +34,9 @@ namespace Sellaza.Epayment.Ftx.DataContracts.DataContracts
             {
                 if (id != value)
                 {
+                    id = value;
                     NotifyPropertyChanged("Id");
                 }
-                id = value;
             }
         }
 
@@ -47,9 +48,9 @@ namespace Sellaza.Epayment.Ftx.DataContracts.DataContracts
             {
                 if (targetId != value)
                 {
+                    targetId = value;
                     NotifyPropertyChanged("TargetId");
                 }
-                targetId = value;
             }
         }
 
@@ -65,9 +66,9 @@ namespace Sellaza.Epayment.Ftx.DataContracts.DataContracts
             {
                 if (job != value)
                 {
+                    job = value;
                     NotifyPropertyChanged("Job");
                 }
-                job = value;
             }
         }
 
@@ -79,9 +80,9 @@ namespace Sellaza.Epayment.Ftx.DataContracts.DataContracts
             {
                 if (alias != value)
                 {
+                    alias = value;
                     NotifyPropertyChanged("Alias");
                 }
-                alias = value;
             }
         }
 
@@ -96,9 +97,9 @@ namespace Sellaza.Epayment.Ftx.DataContracts.DataContracts
             {
                 if (fileId != value)
                 {
+                    fileId = value;
                     NotifyPropertyChanged("FileId");
                 }
-                fileId = value;
             }
         }
 
@@ -113,9 +114,9 @@ namespace Sellaza.Epayment.Ftx.DataContracts.DataContracts
             {
                 if (ebicsHostId != value)
                 {
+                    ebicsHostId = value;
                     NotifyPropertyChanged("EbicsHostId");
                 }
-                ebicsHostId = value;
             }
         }
 
@@ -127,9 +128,9 @@ namespace Sellaza.Epayment.Ftx.DataContracts.DataContracts
             {
                 if (ebicsServerUrl != value)
                 {
+                    ebicsServerUrl = value;
                     NotifyPropertyChanged("EbicsServerUrl");
                 }
-                ebicsServerUrl = value;
             }
         }
 
@@ -141,9 +142,9 @@ namespace Sellaza.Epayment.Ftx.DataContracts.DataContracts
             {
                 if (requestDetail != value)
                 {
+                    requestDetail = value;
                     NotifyPropertyChanged("RequestDetail");
                 }
-                requestDetail = value;
             }
         }
 
@@ -159,9 +160,9 @@ namespace Sellaza.Epayment.Ftx.DataContracts.DataContracts
             {
                 if (requestDetailFormat != value)
                 {
+                    requestDetailFormat = value;
                     NotifyPropertyChanged("RequestDetailFormat");
                 }
-                requestDetailFormat = value;
             }
         }
 
@@ -176,9 +177,9 @@ namespace Sellaza.Epayment.Ftx.DataContracts.DataContracts
             {
                 if (createdAt != value)
                 {
+                    createdAt = value;
                     NotifyPropertyChanged("CreatedAt");
                 }
-                createdAt = value;
             }
         }
         [DataMember(IsRequired = true)]
@@ -189,9 +190,9 @@ namespace Sellaza.Epayment.Ftx.DataContracts.DataContracts
             {
                 if (modifiedAt != value)
                 {
+                    modifiedAt = value;
                     NotifyPropertyChanged("ModifiedAt");
                 }
-                modifiedAt = value;
             }
         }
 

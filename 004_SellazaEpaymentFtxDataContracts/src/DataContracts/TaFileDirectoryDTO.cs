@@ -9,6 +9,7 @@ namespace Sellaza.Epayment.Ftx.DataContracts.DataContracts
     /// optionally to a user. Every member is required except the EBICS host pair, the AddInfo pair
     /// and UserId.
     /// </summary>
+    [DataContract]
     public class TaFileDirectoryDTO : DataContractBase
     {
         #region Public Properties
@@ -39,9 +40,9 @@ namespace Sellaza.Epayment.Ftx.DataContracts.DataContracts
             {
                 if (id != value)
                 {
+                    id = value;
                     NotifyPropertyChanged("Id");
                 }
-                id = value;
             }
         }
         /// <summary>
@@ -55,9 +56,9 @@ namespace Sellaza.Epayment.Ftx.DataContracts.DataContracts
             {
                 if (fileId != value)
                 {
+                    fileId = value;
                     NotifyPropertyChanged("FileId");
                 }
-                fileId = value;
             }
         }
 
@@ -69,9 +70,9 @@ namespace Sellaza.Epayment.Ftx.DataContracts.DataContracts
             {
                 if (name != value)
                 {
+                    name = value;
                     NotifyPropertyChanged("Name");
                 }
-                name = value;
             }
         }
 
@@ -87,9 +88,9 @@ namespace Sellaza.Epayment.Ftx.DataContracts.DataContracts
             {
                 if (description != value)
                 {
+                    description = value;
                     NotifyPropertyChanged("Description");
                 }
-                description = value;
             }
         }
 
@@ -101,9 +102,9 @@ namespace Sellaza.Epayment.Ftx.DataContracts.DataContracts
             {
                 if (source != value)
                 {
+                    source = value;
                     NotifyPropertyChanged("Source");
                 }
-                source = value;
             }
         }
 
@@ -115,9 +116,9 @@ namespace Sellaza.Epayment.Ftx.DataContracts.DataContracts
             {
                 if (ebicsHostId != value)
                 {
+                    ebicsHostId = value;
                     NotifyPropertyChanged("EbicsHostId");
                 }
-                ebicsHostId = value;
             }
         }
 
@@ -133,9 +134,9 @@ namespace Sellaza.Epayment.Ftx.DataContracts.DataContracts
             {
                 if (ebicsHostUrl != value)
                 {
+                    ebicsHostUrl = value;
                     NotifyPropertyChanged("EbicsHostUrl");
                 }
-                ebicsHostUrl = value;
             }
         }
 
@@ -147,9 +148,9 @@ namespace Sellaza.Epayment.Ftx.DataContracts.DataContracts
             {
                 if (target != value)
                 {
+                    target = value;
                     NotifyPropertyChanged("Target");
                 }
-                target = value;
             }
         }
 
@@ -161,9 +162,9 @@ namespace Sellaza.Epayment.Ftx.DataContracts.DataContracts
             {
                 if (addInfo != value)
                 {
+                    addInfo = value;
                     NotifyPropertyChanged("AddInfo");
                 }
-                addInfo = value;
             }
         }
 
@@ -178,9 +179,9 @@ namespace Sellaza.Epayment.Ftx.DataContracts.DataContracts
             {
                 if (addInfoFormat != value)
                 {
+                    addInfoFormat = value;
                     NotifyPropertyChanged("AddInfoFormat");
                 }
-                addInfoFormat = value;
             }
         }
 
@@ -196,9 +197,9 @@ namespace Sellaza.Epayment.Ftx.DataContracts.DataContracts
             {
                 if (mandatorId != value)
                 {
+                    mandatorId = value;
                     NotifyPropertyChanged("MandatorId");
                 }
-                mandatorId = value;
             }
         }
 
@@ -210,9 +211,9 @@ namespace Sellaza.Epayment.Ftx.DataContracts.DataContracts
             {
                 if (userId != value)
                 {
+                    userId = value;
                     NotifyPropertyChanged("UserId");
                 }
-                userId = value;
             }
         }
 
@@ -228,9 +229,9 @@ namespace Sellaza.Epayment.Ftx.DataContracts.DataContracts
             {
                 if (createdAt != value)
                 {
+                    createdAt = value;
                     NotifyPropertyChanged("CreatedAt");
                 }
-                createdAt = value;
             }
         }
 
@@ -242,9 +243,9 @@ namespace Sellaza.Epayment.Ftx.DataContracts.DataContracts
             {
                 if (modifiedAt != value)
                 {
+                    modifiedAt = value;
                     NotifyPropertyChanged("ModifiedAt");
                 }
-                modifiedAt = value;
             }
         }
 

@@ -8,6 +8,7 @@ namespace Sellaza.Epayment.Ftx.DataContracts.DataContracts
     /// Link from a parent to an item with an optional position. Every member except Sequence is
     /// required.
     /// </summary>
+    [DataContract]
     public class TaItemRefDTO : DataContractBase
     {
         #region Public Properties
