@@ -180,8 +180,8 @@ namespace Sellaza.Epayment.Ftx.InternalContracts
         #region Signing ...
 
         /// <summary>
-        /// SignChallenge is overloaded. WCF needs a unique operation name per contract, so changing
-        /// these signatures or their attributes can break hosting.
+        /// SignChallenge is overloaded. WCF needs a unique operation name per contract, so the
+        /// overload with a certificate file carries its own operation name.
         /// </summary>
         [OperationContract()]
         [FaultContract(typeof(ServiceExceptionDTO))]
@@ -190,7 +190,7 @@ namespace Sellaza.Epayment.Ftx.InternalContracts
         /// <summary>
         /// Same signing operation, but the certificate is given as a file instead of raw bytes.
         /// </summary>
-        [OperationContract()]
+        [OperationContract(Name = "SignChallengeWithCertFile")]
         [FaultContract(typeof(ServiceExceptionDTO))]
         Task<string> SignChallenge(string challengeString, string certFile, string certPwd);
         #endregion

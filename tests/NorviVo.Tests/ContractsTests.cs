@@ -96,6 +96,16 @@ namespace NorviVo.Tests
         }
 
         [Fact]
+        public void Synopsis_RoundTripsThroughTheSerializer()
+        {
+            var synopsis = new MbsSynopsisParameterDTO { CompanyName = "Muster AG", Person = "Anna", SignatureInfos = new[] { new MbsSynopsisSignatureInfoDTO { Id = "1" } } };
+
+            MbsSynopsisParameterDTO readBack = Read<MbsSynopsisParameterDTO>(Write(synopsis));
+
+            Assert.Equal(new[] { "Muster AG", "Anna", "1" }, new[] { readBack.CompanyName, readBack.Person, readBack.SignatureInfos?.Single().Id });
+        }
+
+        [Fact]
         public void RunContext_SetOverrideWins_BlankCodeOverrideDoesNot()
         {
             Guid stored = Guid.NewGuid(), overridden = Guid.NewGuid();

@@ -13,10 +13,15 @@ namespace Sellaza.Epayment.Ftx.InternalContracts.DataContracts
     [DataContract()]
     public class MbsSynopsisParameterDTO
     {
+        [DataMember()]
         public string BankComputerName { get; set; }
+        [DataMember()]
         public string SystemName { get; set; }
+        [DataMember()]
         public string CompanyName { get; set; }
+        [DataMember()]
         public string Person { get; set; }
+        [DataMember()]
         public IEnumerable<MbsSynopsisSignatureInfoDTO> SignatureInfos { get; set; }
 
         public MbsSynopsisParameterDTO Clone()
@@ -36,8 +41,7 @@ namespace Sellaza.Epayment.Ftx.InternalContracts.DataContracts
             tgt.CompanyName = this.CompanyName;
             tgt.Person = this.Person;
 
-            // With a null source list, the target keeps whatever SignatureInfos it already held,
-            // so CopyTo onto a reused object can leave stale entries.
+            // A null source list is copied as null, so a reused target keeps no stale entries.
             if (this.SignatureInfos != null)
             {
                 // Each entry is cloned into a new list, so later edits on the copy do not reach
@@ -47,6 +51,8 @@ namespace Sellaza.Epayment.Ftx.InternalContracts.DataContracts
                     l.Add(si.Clone());
                 tgt.SignatureInfos = l;
             }
+            else
+                tgt.SignatureInfos = null;
         }
     }
 
