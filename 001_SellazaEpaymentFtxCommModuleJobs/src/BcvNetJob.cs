@@ -87,6 +87,7 @@ namespace Sellaza.Epayment.Ftx.CommModule.Jobs.BcvNet
             }
             catch (Exception exception)
             {
+                throw;
             }
         }
 

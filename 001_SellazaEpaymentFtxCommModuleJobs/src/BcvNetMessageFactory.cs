@@ -1,3 +1,4 @@
+using System.Security;
 using System.Text;
 using Newtonsoft.Json;
 using XHelper.ServiceContracts.Common.Tools;
@@ -27,14 +28,13 @@ namespace Sellaza.Epayment.Ftx.CommModule.Jobs.BcvNet
             else
             {
                 // The template uses '°' in place of the double quote so that no escaping is
-                // needed; the Replace at the end turns them back into quotes. This also means a
-                // '°' inside the contract number would become a quote.
+                // needed; the Replace at the end turns them back into quotes. Values go through
+                // EscapeXmlValue, so a '°' in them stays a degree sign.
                 StringBuilder sb = new StringBuilder("<authentication xsi:schemaLocation=°http://base-url/AuthenticationUserNameReq AuthenticationUserNameRequest.xsd° xmlns=°http://base-url/AuthenticationUserNameReq°  xmlns:xsi=°http://www.w3.org/2001/XMLSchema-instance°><contract>");
-                sb.Append(contractNumber);
+                sb.Append(EscapeXmlValue(contractNumber));
                 sb.Append("</contract></authentication>");
 
-                // Values are appended without XML escaping, so characters such as '<' or '&' in
-                // the input pass straight into the markup.
+                // Values are XML-escaped, so characters such as '<' or '&' in the input stay text.
                 return sb.Replace('°', '"').ToString();                
             }
         }
@@ -52,7 +52,7 @@ namespace Sellaza.Epayment.Ftx.CommModule.Jobs.BcvNet
             else
             {
                 StringBuilder sb = new StringBuilder("<authentication xsi:schemaLocation=°http://baseurl/AuthenticationPwdReq AuthenticationPwdRequest.xsd° xmlns=°http://base-url/AuthenticationPwdReq° xmlns:xsi=°http://www.w3.org/2001/XMLSchema-instance°><password>");
-                sb.Append(pass);
+                sb.Append(EscapeXmlValue(pass));
                 sb.Append("</password></authentication>");
                 return sb.Replace('°', '"').ToString();
             }
@@ -74,7 +74,7 @@ namespace Sellaza.Epayment.Ftx.CommModule.Jobs.BcvNet
             else
             {
                 StringBuilder sb = new StringBuilder("<authentication xsi:schemaLocation=°http://base-url/AuthenticationChallengeReq AuthenticationChallengeRequest.xsd° xmlns=°http://base-url/AuthenticationChallengeReq° xmlns:xsi=°http://www.w3.org/2001/XMLSchema-instance°><challenge-response>");
-                sb.Append(challenge);
+                sb.Append(EscapeXmlValue(challenge));
                 sb.Append("</challenge-response></authentication>");
                 return sb.Replace('°', '"').ToString();
             }
@@ -91,16 +91,25 @@ namespace Sellaza.Epayment.Ftx.CommModule.Jobs.BcvNet
             {
                 StringBuilder sb = new StringBuilder("<paymentFile xmlns=°http://base-url/paymentFile°>");
                 sb.Append("<fileType>").Append(obj.fileType).Append("</fileType>");
-                sb.Append("<fileName>").Append(obj.fileName).Append("</fileName>");
-                sb.Append("<customerReference>").Append(obj.customerReference).Append("</customerReference>");
+                sb.Append("<fileName>").Append(EscapeXmlValue(obj.fileName)).Append("</fileName>");
+                sb.Append("<customerReference>").Append(EscapeXmlValue(obj.customerReference)).Append("</customerReference>");
                 sb.Append("<chargeNotification>").Append(obj.chargeNotification).Append("</chargeNotification>");
                 sb.Append("<fileContentBase64>").Append(obj.fileContentBase64).Append("</fileContentBase64>");
                 sb.Append("</paymentFile>");
 
-                // The namespace attribute uses '°' for its quotes, and any '°' in the file fields
-                // is also turned into a double quote.
+                // The namespace attribute uses '°' for its quotes; the escaped file name and
+                // customer reference carry a '°' as a character reference.
                 return sb.Replace('°', '"').ToString();
             }
+        }
+
+        /// <summary>
+        /// Escapes a value for an XML element and writes '°' as a character reference, so the
+        /// template's quote Replace leaves it alone.
+        /// </summary>
+        private static string EscapeXmlValue(string value)
+        {
+            return SecurityElement.Escape(value)?.Replace("°", "&#176;");
         }
     }
 }
