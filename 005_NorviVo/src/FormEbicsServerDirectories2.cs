@@ -35,6 +35,7 @@ namespace NorviVo
         private Guid targetId = Guid.NewGuid();
         private string jtdTargetFile;
         private TestAutomationJob? jtdTargetFileType = null;
+        private ContextMenuStrip contextMenuFiles;
         private readonly string dbDir;
         private readonly string contractXml;
         private readonly string logPath;
@@ -87,13 +88,14 @@ namespace NorviVo
             {
                 textBoxTargetId.Text = Guid.NewGuid().ToString("D");
             }
-            // The text box may be edited by hand, so it is parsed again here. On failure the out
-            // parameter leaves targetId as Guid.Empty.
-            if (!Guid.TryParse(textBoxTargetId.Text, out targetId))
+            // The text box may be edited by hand, so it is parsed again here. On failure targetId
+            // keeps its value, the one in the response path that a following JTD fetches.
+            if (!Guid.TryParse(textBoxTargetId.Text, out Guid parsedTargetId))
             {
                 MessageBox.Show("Invalid Target ID format.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
+            targetId = parsedTargetId;
 
             DateTime regardDataSentTime = DateTime.Now;
             var testAutomationFileRequest = CreateTestAutomationDirRequest(targetId);
@@ -185,8 +187,9 @@ namespace NorviVo
 
                 if (selectedFiles.Count > 0)
                 {
-                    // A new menu is built on every right-click.
-                    ContextMenuStrip contextMenu = new ContextMenuStrip();
+                    // A new menu is built on every right-click; the previous one is released.
+                    contextMenuFiles?.Dispose();
+                    ContextMenuStrip contextMenu = contextMenuFiles = new ContextMenuStrip();
 
                     ToolStripMenuItem downloadItem = new ToolStripMenuItem("Download");
                     downloadItem.Click += (s, args) => DownloadSelectedFiles(selectedFiles);
