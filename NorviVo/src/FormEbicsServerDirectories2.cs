@@ -18,7 +18,7 @@ namespace NorviVo
         /// <summary>
         /// The JTD order type fetches server responses into Data.
         /// </summary>
-        private const string downldAdminOrderType = "JTD";
+        private const string downloadAdminOrderType = "JTD";
         /// <summary>
         /// The JTU order type uploads request files from Tmp.
         /// </summary>
@@ -105,7 +105,7 @@ namespace NorviVo
             // order type (JTD instead of JTU). Both names share targetId and the same timestamp,
             // e.g. ".{targetId:D}.yyyyMMddHHmmss.fff.DIR.json" with 14 digits, a dot and
             // milliseconds. The JTD button later reads this exact path.
-            jtdTargetFile = Path.Combine(ftxInstallPath, "Data", $"{ebicsHostId}.{ebicsPartnerId}.{ebicsUserId}.{downldAdminOrderType}.{targetId:D}.{regardDataSentTime:yyyyMMddHHmmss.fff}.DIR.json");
+            jtdTargetFile = Path.Combine(ftxInstallPath, "Data", $"{ebicsHostId}.{ebicsPartnerId}.{ebicsUserId}.{downloadAdminOrderType}.{targetId:D}.{regardDataSentTime:yyyyMMddHHmmss.fff}.DIR.json");
             // This tells ButtonJtdRequest_Click how to treat the downloaded file. It must be set
             // together with jtdTargetFile.
             jtdTargetFileType = TestAutomationJob.DIR;
@@ -132,7 +132,7 @@ namespace NorviVo
 
             // The download runs before the file is read. targetId is passed so the job gets a
             // TARGETID line. The JTU call passes none, because the id travels inside the JSON.
-            ExecuteAutomationTestRequest(downldAdminOrderType, jtdTargetFile, targetId);
+            ExecuteAutomationTestRequest(downloadAdminOrderType, jtdTargetFile, targetId);
 
             switch (jtdTargetFileType.Value)
             {
@@ -360,8 +360,7 @@ namespace NorviVo
             if (targetId.HasValue) fileBuilder.Append($"\r\n{jobNumber}.TARGETID={targetId}");
             if (!string.IsNullOrEmpty(ftxParam)) fileBuilder.Append($"\r\n{jobNumber}.FTXPARAM={ftxParam}");
 
-            var iniFile = new ClassEClientJob1(jobNumber, filter, orderType, string.Empty, contractXml, srcOrTargetFilename, fileBuilder.ToString(), bc, logPath, dbDir, logFileFullPath, ftxInstallPath);
-            return iniFile;
+            return new ClassEClientJob1(jobNumber, filter, orderType, string.Empty, contractXml, srcOrTargetFilename, fileBuilder.ToString(), bc, logPath, dbDir, logFileFullPath, ftxInstallPath);
         }
         #endregion
 
@@ -474,7 +473,7 @@ namespace NorviVo
                     var srcFile = Path.Combine(ftxInstallPath, "Tmp", $"{ebicsHostId}.{ebicsPartnerId}.{ebicsUserId}.{uploadAdminOrderType}.{targetId:D}.{regardDataSentTime:yyyyMMddHHmmss.fff}.DWNLD.Json");
                     // The response for DWNLD is stored with a .zip extension. The request itself
                     // is JSON.
-                    jtdTargetFile = Path.Combine(ftxInstallPath, "Data", $"{ebicsHostId}.{ebicsPartnerId}.{ebicsUserId}.{downldAdminOrderType}.{targetId:D}.{regardDataSentTime:yyyyMMddHHmmss.fff}.DWNLD.zip");
+                    jtdTargetFile = Path.Combine(ftxInstallPath, "Data", $"{ebicsHostId}.{ebicsPartnerId}.{ebicsUserId}.{downloadAdminOrderType}.{targetId:D}.{regardDataSentTime:yyyyMMddHHmmss.fff}.DWNLD.zip");
                     jtdTargetFileType = TestAutomationJob.DWNLD;
                     System.IO.File.WriteAllText(srcFile, testAutomationFileListRequest, new UTF8Encoding(false));
 
@@ -512,7 +511,7 @@ namespace NorviVo
                     var testAutomationFileListRequest = CreateTestAutomationFileListRequest(targetId, TestAutomationJob.DEL, selectedFiles);
 
                     var srcFile = Path.Combine(ftxInstallPath, "Tmp", $"{ebicsHostId}.{ebicsPartnerId}.{ebicsUserId}.{uploadAdminOrderType}.{targetId:D}.{regardDataSentTime:yyyyMMddHHmmss.fff}.DEL.Json");
-                    jtdTargetFile = Path.Combine(ftxInstallPath, "Data", $"{ebicsHostId}.{ebicsPartnerId}.{ebicsUserId}.{downldAdminOrderType}.{targetId:D}.{regardDataSentTime:yyyyMMddHHmmss.fff}.DEL.json");
+                    jtdTargetFile = Path.Combine(ftxInstallPath, "Data", $"{ebicsHostId}.{ebicsPartnerId}.{ebicsUserId}.{downloadAdminOrderType}.{targetId:D}.{regardDataSentTime:yyyyMMddHHmmss.fff}.DEL.json");
                     jtdTargetFileType = TestAutomationJob.DEL;
                     System.IO.File.WriteAllText(srcFile, testAutomationFileListRequest, new UTF8Encoding(false));
 

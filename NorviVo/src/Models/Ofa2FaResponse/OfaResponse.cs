@@ -31,13 +31,13 @@ public class Message
 {
     public string severity { get; set; }
     public string code { get; set; }
-    public Message1 message { get; set; }
+    public MessageText message { get; set; }
 }
 
 /// <summary>
 /// One text per language; any of them may be null when the response omits it.
 /// </summary>
-public class Message1
+public class MessageText
 {
     public string de { get; set; }
     public string fr { get; set; }

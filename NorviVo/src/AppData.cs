@@ -159,13 +159,13 @@ namespace NorviVo
     {
       if (ActiveJobIndex < 0 || ActiveJobIndex >= Jobs.Count)
         throw new InvalidOperationException("Es gibt keinen aktiven Job, zu dem ein Roundtrip hinzugefügt werden kann.");
-      int currentRoudtripIndex = Jobs[ActiveJobIndex].CurrentRoundtripIndex;
-      if (currentRoudtripIndex < 0 || currentRoudtripIndex >= Jobs[ActiveJobIndex].RoundtripData.Count)
+      int currentRoundtripIndex = Jobs[ActiveJobIndex].CurrentRoundtripIndex;
+      if (currentRoundtripIndex < 0 || currentRoundtripIndex >= Jobs[ActiveJobIndex].RoundtripData.Count)
         throw new InvalidOperationException("Es gibt keinen aktiven Roundtrip, in welchem Daten gespeichert werden können.");
 
       // Written out before deserializing, so a payload that fails to parse can still be inspected.
       ShowOfaPayLoadIfConfigured(ofaResponse, "Response");
-      Jobs[ActiveJobIndex].RoundtripData[currentRoudtripIndex].ResponseData.Ofa2FaResponse = JsonConvert.DeserializeObject<Models.Ofa2FaResponse.Rootobject>(ofaResponse);
+      Jobs[ActiveJobIndex].RoundtripData[currentRoundtripIndex].ResponseData.Ofa2FaResponse = JsonConvert.DeserializeObject<Models.Ofa2FaResponse.Rootobject>(ofaResponse);
     }
 
     internal static void ShowOfaPayLoadIfConfigured(string payLoad, string label)
