@@ -1,6 +1,3 @@
-using Sellaza.Epayment.Common.DataContracts;
-using Sellaza.Epayment.Ftx.DataContracts;
-
 namespace Sellaza.Epayment.Ftx.DataContracts
 {
     /// <summary>

@@ -1,5 +1,3 @@
-using Sellaza.Epayment.Ftx.DataContracts;
-
 namespace Sellaza.Epayment.Ftx.DataContracts
 {
 	/// <summary>

@@ -1,5 +1,4 @@
 using Sellaza.Epayment.Common.DataContracts;
-using Sellaza.Epayment.Ftx.DataContracts;
 
 namespace Sellaza.Epayment.Ftx.DataContracts
 {

@@ -1,9 +1,7 @@
-using Sellaza.Epayment.Ftx.DataContracts;
-
 namespace Sellaza.Epayment.Ftx.DataContracts
 {
 	/// <summary>
-	/// New is 0 and default; In and Out groups are told apart only by name.
+	/// InAccountData is 0 and the default; In and Out groups are told apart only by name.
 	/// </summary>
 	public enum SessionGroupDTO
 	{

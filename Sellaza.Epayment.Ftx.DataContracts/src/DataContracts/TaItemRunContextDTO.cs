@@ -27,10 +27,9 @@ namespace Sellaza.Epayment.Ftx.DataContracts.DataContracts
             get => _coverItemId;
             set
             {
-                var lValue = value;
-                if (_coverItemId != lValue)
+                if (_coverItemId != value)
                 {
-                    _coverItemId = lValue;
+                    _coverItemId = value;
                     NotifyPropertyChanged("CoverItemId");
                 }
             }
@@ -46,10 +45,9 @@ namespace Sellaza.Epayment.Ftx.DataContracts.DataContracts
             get => _customerCardId;
             set
             {
-                Guid? lValue = value;
-                if (_customerCardId != lValue)
+                if (_customerCardId != value)
                 {
-                    _customerCardId = lValue;
+                    _customerCardId = value;
                     NotifyPropertyChanged("CustomerCardId");
                 }
             }
@@ -67,10 +65,9 @@ namespace Sellaza.Epayment.Ftx.DataContracts.DataContracts
             get => _contractId;
             set
             {
-                Guid? lValue = value;
-                if (_contractId != lValue)
+                if (_contractId != value)
                 {
-                    _contractId = lValue;
+                    _contractId = value;
                     NotifyPropertyChanged("ContractId");
                 }
             }
@@ -89,10 +86,9 @@ namespace Sellaza.Epayment.Ftx.DataContracts.DataContracts
             get => _cntrctPlcHolderCode;
             set
             {
-                var lValue = value;
-                if (_cntrctPlcHolderCode != lValue)
+                if (_cntrctPlcHolderCode != value)
                 {
-                    _cntrctPlcHolderCode = lValue;
+                    _cntrctPlcHolderCode = value;
                     NotifyPropertyChanged("CntrctPlcHolderCode");
                 }
             }
@@ -110,10 +106,9 @@ namespace Sellaza.Epayment.Ftx.DataContracts.DataContracts
             get => _taContractId;
             set
             {
-                Guid? lValue = value;
-                if (_taContractId != lValue)
+                if (_taContractId != value)
                 {
-                    _taContractId = lValue;
+                    _taContractId = value;
                     NotifyPropertyChanged("TaContractId");
                 }
             }
@@ -130,10 +125,9 @@ namespace Sellaza.Epayment.Ftx.DataContracts.DataContracts
             get => _taCntrctPlcHolderCode;
             set
             {
-                var lValue = value;
-                if (_taCntrctPlcHolderCode != lValue)
+                if (_taCntrctPlcHolderCode != value)
                 {
-                    _taCntrctPlcHolderCode = lValue;
+                    _taCntrctPlcHolderCode = value;
                     NotifyPropertyChanged("TaCntrctPlcHolderCode");
                 }
             }
