@@ -46,10 +46,10 @@ namespace Sellaza.Epayment.Ftx.InternalContracts.DataContracts
             {
                 // Each entry is cloned into a new list, so later edits on the copy do not reach
                 // this instance.
-                List<MbsSynopsisSignatureInfoDTO> l = new List<MbsSynopsisSignatureInfoDTO>();
-                foreach (MbsSynopsisSignatureInfoDTO si in this.SignatureInfos)
-                    l.Add(si.Clone());
-                tgt.SignatureInfos = l;
+                List<MbsSynopsisSignatureInfoDTO> signatureInfos = new List<MbsSynopsisSignatureInfoDTO>();
+                foreach (MbsSynopsisSignatureInfoDTO signatureInfo in this.SignatureInfos)
+                    signatureInfos.Add(signatureInfo.Clone());
+                tgt.SignatureInfos = signatureInfos;
             }
             else
                 tgt.SignatureInfos = null;
