@@ -56,7 +56,6 @@ namespace Sellaza.Epayment.Ftx.CommModule.Jobs.BcvNet
         {
             try
             {
-                string setDataGuid = Guid.NewGuid().ToString();
                 await base.SetData(ftxIntraService, ftxLogger, batchLogDto, batchLogItem, contractDetailDto, languageCode, logType);
 
                 // Only the first character of the code counts: "e" gives "en", "d" gives "de", and
@@ -280,20 +279,20 @@ namespace Sellaza.Epayment.Ftx.CommModule.Jobs.BcvNet
         /// </summary>
         protected virtual BcvParams GetBcvParams(string bankId, string messageMode)
         {
-            string iscltConfigFile = Path.Combine(Path.GetDirectoryName(new Uri(Assembly.GetExecutingAssembly().CodeBase).LocalPath), "isclnt.config.txt");
-            bool overwriteIsclnt = (SpecificPlatform.ConfigManager.GetProfileValue(bankId, "OverwriteParameters", "N", iscltConfigFile).ToUpper() == "Y");
+            string isclntConfigFile = Path.Combine(Path.GetDirectoryName(new Uri(Assembly.GetExecutingAssembly().CodeBase).LocalPath), "isclnt.config.txt");
+            bool overwriteIsclnt = (SpecificPlatform.ConfigManager.GetProfileValue(bankId, "OverwriteParameters", "N", isclntConfigFile).ToUpper() == "Y");
 
             BcvParams paramsSellaza = new BcvParams();
-            paramsSellaza.Url = (overwriteIsclnt) ? SpecificPlatform.ConfigManager.GetProfileValue(bankId, "fqdn", "mobile.bcv.ch", iscltConfigFile) : "mobile.bcv.ch";
+            paramsSellaza.Url = (overwriteIsclnt) ? SpecificPlatform.ConfigManager.GetProfileValue(bankId, "fqdn", "mobile.bcv.ch", isclntConfigFile) : "mobile.bcv.ch";
 
-            int to;
+            int timeout;
             // If TimeOut does not parse, TryParse leaves 0, so a malformed value gives a timeout
             // of 0, not 60000.
-            int.TryParse(SpecificPlatform.ConfigManager.GetProfileValue(bankId, "TimeOut", "60000", iscltConfigFile), out to);
+            int.TryParse(SpecificPlatform.ConfigManager.GetProfileValue(bankId, "TimeOut", "60000", isclntConfigFile), out timeout);
             
-            paramsSellaza.Pain001UploadTimeout = to;
-            paramsSellaza.BaseAuthUser = (overwriteIsclnt) ? SpecificPlatform.ConfigManager.GetProfileValue(bankId, "CredentialsU", string.Empty, iscltConfigFile) : BcvNetConstants.BCV_BASE_AUTH_USER;
-            paramsSellaza.BaseAuthPwd = (overwriteIsclnt) ? SpecificPlatform.ConfigManager.GetProfileValue(bankId, "CredentialsP", string.Empty, iscltConfigFile) : BcvNetConstants.BCV_BASE_AUTH_PWD;
+            paramsSellaza.Pain001UploadTimeout = timeout;
+            paramsSellaza.BaseAuthUser = (overwriteIsclnt) ? SpecificPlatform.ConfigManager.GetProfileValue(bankId, "CredentialsU", string.Empty, isclntConfigFile) : BcvNetConstants.BCV_BASE_AUTH_USER;
+            paramsSellaza.BaseAuthPwd = (overwriteIsclnt) ? SpecificPlatform.ConfigManager.GetProfileValue(bankId, "CredentialsP", string.Empty, isclntConfigFile) : BcvNetConstants.BCV_BASE_AUTH_PWD;
             ProxySettings proxySettings = new ProxySettings(SpecificPlatform);
             // Proxy settings from the platform take precedence; only when they are not initialized
             // is the WinHttpProxy section of the config file used.
@@ -305,24 +304,24 @@ namespace Sellaza.Epayment.Ftx.CommModule.Jobs.BcvNet
             }
             else
             {
-                paramsSellaza.HttpProxy = SpecificPlatform.ConfigManager.GetProfileValue("WinHttpProxy", "Proxy", string.Empty, iscltConfigFile);
-                paramsSellaza.HttpProxyUser = SpecificPlatform.ConfigManager.GetProfileValue("WinHttpProxy", "WinHttpSetCredentialsU", string.Empty, iscltConfigFile);
-                paramsSellaza.HttpProxyPassword = SpecificPlatform.ConfigManager.GetProfileValue("WinHttpProxy", "WinHttpSetCredentialsP", string.Empty, iscltConfigFile);
+                paramsSellaza.HttpProxy = SpecificPlatform.ConfigManager.GetProfileValue("WinHttpProxy", "Proxy", string.Empty, isclntConfigFile);
+                paramsSellaza.HttpProxyUser = SpecificPlatform.ConfigManager.GetProfileValue("WinHttpProxy", "WinHttpSetCredentialsU", string.Empty, isclntConfigFile);
+                paramsSellaza.HttpProxyPassword = SpecificPlatform.ConfigManager.GetProfileValue("WinHttpProxy", "WinHttpSetCredentialsP", string.Empty, isclntConfigFile);
             }
             paramsSellaza.UserAgent = Common.Constants.UserAgent;
             paramsSellaza.ContentType = (messageMode == BcvNetConstants.MESSAGE_MODE_JSON) ? BcvNetConstants.CONTENT_TYPE_JSON : BcvNetConstants.CONTENT_TYPE_XML;
             paramsSellaza.Accept = (messageMode == BcvNetConstants.MESSAGE_MODE_JSON) ? BcvNetConstants.ACCEPT_JSON : BcvNetConstants.ACCEPT_XML;
             paramsSellaza.Encoding = "ISO-8859-1";
-            paramsSellaza.ForceHTTP = (overwriteIsclnt) ? SpecificPlatform.ConfigManager.GetProfileValue(bankId, "ForceHTTP", "N", iscltConfigFile) : "N";
+            paramsSellaza.ForceHTTP = (overwriteIsclnt) ? SpecificPlatform.ConfigManager.GetProfileValue(bankId, "ForceHTTP", "N", isclntConfigFile) : "N";
 
             // The CAMT date range is only read in overwrite mode; null means no bound.
             if (overwriteIsclnt)
             {
-                string from = SpecificPlatform.ConfigManager.GetProfileValue(bankId, "GetCamtFrom", string.Empty, iscltConfigFile);
-                string to2 = SpecificPlatform.ConfigManager.GetProfileValue(bankId, "GetCamtTo", string.Empty, iscltConfigFile);
+                string from = SpecificPlatform.ConfigManager.GetProfileValue(bankId, "GetCamtFrom", string.Empty, isclntConfigFile);
+                string to = SpecificPlatform.ConfigManager.GetProfileValue(bankId, "GetCamtTo", string.Empty, isclntConfigFile);
 
                 paramsSellaza.GetCamtFrom = ParseDateTimeString(from);
-                paramsSellaza.GetCamtTo = ParseDateTimeString(to2);
+                paramsSellaza.GetCamtTo = ParseDateTimeString(to);
             }
             else
             {
@@ -378,25 +377,25 @@ namespace Sellaza.Epayment.Ftx.CommModule.Jobs.BcvNet
             paramsSellaza.UserId = userId;
             paramsSellaza.ContractPwd = contractPwd;
 
-            string iscltConfigFile = Path.Combine(Path.GetDirectoryName(new Uri(Assembly.GetExecutingAssembly().CodeBase).LocalPath), "isclnt.config.txt");
-            string isChecked = SpecificPlatform.ConfigManager.GetProfileValue(bankId, "OverwriteParameters", "N", iscltConfigFile);
+            string isclntConfigFile = Path.Combine(Path.GetDirectoryName(new Uri(Assembly.GetExecutingAssembly().CodeBase).LocalPath), "isclnt.config.txt");
+            string isChecked = SpecificPlatform.ConfigManager.GetProfileValue(bankId, "OverwriteParameters", "N", isclntConfigFile);
             bool overwriteIsclnt = (isChecked.ToUpper() == "Y");
 
-            isChecked = overwriteIsclnt ? SpecificPlatform.ConfigManager.GetProfileValue(bankId, "OAuthDisabled", "", iscltConfigFile) : string.Empty;
+            isChecked = overwriteIsclnt ? SpecificPlatform.ConfigManager.GetProfileValue(bankId, "OAuthDisabled", "", isclntConfigFile) : string.Empty;
             // OAuth login is enabled only when OAuthDisabled holds a non-empty value other than
             // "Y".
             paramsSellaza.OAuthLoginEnabled = string.IsNullOrEmpty(isChecked) || isChecked.ToUpper() == "Y" ? false : true;
 
-            isChecked = overwriteIsclnt ? SpecificPlatform.ConfigManager.GetProfileValue(bankId, "BrowserLoginDisabled", "", iscltConfigFile) : string.Empty;
+            isChecked = overwriteIsclnt ? SpecificPlatform.ConfigManager.GetProfileValue(bankId, "BrowserLoginDisabled", "", isclntConfigFile) : string.Empty;
             // Browser login is disabled only when BrowserLoginDisabled is "Y".
             paramsSellaza.BrowserLoginEnabled = string.IsNullOrEmpty(isChecked) || isChecked.ToUpper() != "Y" ? true : false;
 
             // Unlike GetBcvParams, an overwrite without fqdn gives an empty Url here rather than
             // "mobile.bcv.ch".
-            paramsSellaza.Url = (overwriteIsclnt) ? SpecificPlatform.ConfigManager.GetProfileValue(bankId, "fqdn", string.Empty, iscltConfigFile) : "mobile.bcv.ch";
-            paramsSellaza.Url_OAuth = (overwriteIsclnt) ? SpecificPlatform.ConfigManager.GetProfileValue(bankId, "fqdnOAuth", string.Empty, iscltConfigFile) : "auth.bcv.ch";
-            paramsSellaza.Url_BrowserAuth = (overwriteIsclnt) ? SpecificPlatform.ConfigManager.GetProfileValue(bankId, "fqdnBrowserAuth", "auth.bcv.ch", iscltConfigFile):"auth.bcv.ch";
-            paramsSellaza.Url_BrowserB2c = (overwriteIsclnt) ? SpecificPlatform.ConfigManager.GetProfileValue(bankId, "fqdnBrowserHome", "b2c.bcv.ch", iscltConfigFile) : "b2c.bcv.ch";
+            paramsSellaza.Url = (overwriteIsclnt) ? SpecificPlatform.ConfigManager.GetProfileValue(bankId, "fqdn", string.Empty, isclntConfigFile) : "mobile.bcv.ch";
+            paramsSellaza.Url_OAuth = (overwriteIsclnt) ? SpecificPlatform.ConfigManager.GetProfileValue(bankId, "fqdnOAuth", string.Empty, isclntConfigFile) : "auth.bcv.ch";
+            paramsSellaza.Url_BrowserAuth = (overwriteIsclnt) ? SpecificPlatform.ConfigManager.GetProfileValue(bankId, "fqdnBrowserAuth", "auth.bcv.ch", isclntConfigFile):"auth.bcv.ch";
+            paramsSellaza.Url_BrowserB2c = (overwriteIsclnt) ? SpecificPlatform.ConfigManager.GetProfileValue(bankId, "fqdnBrowserHome", "b2c.bcv.ch", isclntConfigFile) : "b2c.bcv.ch";
 
             paramsSellaza.Path_Business_Svc_Call = "/api/v1";
             paramsSellaza.Path_Dwnld_AccountList = "/account-list";
@@ -408,7 +407,7 @@ namespace Sellaza.Epayment.Ftx.CommModule.Jobs.BcvNet
 
             paramsSellaza.UserAgent = Common.Constants.UserAgent;
 
-            isChecked = overwriteIsclnt ? SpecificPlatform.ConfigManager.GetProfileValue(bankId, "OAuthInit", "", iscltConfigFile) : string.Empty;
+            isChecked = overwriteIsclnt ? SpecificPlatform.ConfigManager.GetProfileValue(bankId, "OAuthInit", "", isclntConfigFile) : string.Empty;
             // OAuthInit is off only when the key holds a non-empty value other than "Y".
             paramsSellaza.OAuthInit = string.IsNullOrEmpty(isChecked) || isChecked.ToUpper() == "Y" ? true : false;
 
