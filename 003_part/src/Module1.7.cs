@@ -6,7 +6,7 @@ internal unsafe partial class Module1
 	/// Elements here are 16-byte GUIDs, hence &gt;&gt; 4 rather than &gt;&gt; 2. For example, a
 	/// first at offset 0 and a last at offset 4 that are 48 bytes apart give 3.
 	/// </summary>
-	internal static uint daz(std.@fc* c)
+	internal static uint daz(std.fc* c)
 	{
 		return *(uint*)((byte*)c + 4) - *(uint*)c >> 4;
 	}
@@ -15,7 +15,7 @@ internal unsafe partial class Module1
 	/// Empties the list by moving last back to first. The storage and its capacity stay, so later
 	/// appends reuse it.
 	/// </summary>
-	internal static void dba(std.@fc* c)
+	internal static void dba(std.fc* c)
 	{
 		if (*(uint*)c != *(uint*)((byte*)c + 4))
 		{
@@ -23,36 +23,36 @@ internal unsafe partial class Module1
 		}
 	}
 
-	internal static void drr(std.@fc* c, _GUID* _Val)
+	internal static void drr(std.fc* c, _GUID* _Val)
 	{
 		dbh(c, _Val);
 	}
 
-	internal static void dbb(FileInformation** _First, FileInformation** _Last, std.@mr* _Al)
+	internal static void dbb(FileInformation** _First, FileInformation** _Last, std.mr* _Al)
 	{
 	}
 
-	internal static void dbd(Session** _First, Session** _Last, std.@mu* _Al)
+	internal static void dbd(Session** _First, Session** _Last, std.mu* _Al)
 	{
 	}
 
-	internal static void dbf(MetaDataPage** _First, MetaDataPage** _Last, std.@my* _Al)
+	internal static void dbf(MetaDataPage** _First, MetaDataPage** _Last, std.my* _Al)
 	{
 	}
 
-	internal static std.@mr* dbi(std.@mq* c)
+	internal static std.mr* dbi(std.mq* c)
 	{
-		return (std.@mr*)c;
+		return (std.mr*)c;
 	}
 
-	internal static void dbj(std.@mi* c, std.@mi* _Right)
+	internal static void dbj(std.mi* c, std.mi* _Right)
 	{
 	}
 
 	/// <summary>
 	/// Produces an empty list with no storage: first, last and end are all zero.
 	/// </summary>
-	internal static std.@mp* dbk(std.@mp* c)
+	internal static std.mp* dbk(std.mp* c)
 	{
 		*(uint*)c = 0;
 		*(uint*)((byte*)c + 4) = 0;
@@ -60,7 +60,7 @@ internal unsafe partial class Module1
 		return c;
 	}
 
-	internal static void dbm(std.@mr* c, FileInformation** _Ptr, uint _Count)
+	internal static void dbm(std.mr* c, FileInformation** _Ptr, uint _Count)
 	{
 		uint byteCount = _Count << 2;
 		void* block = _Ptr;
@@ -89,21 +89,21 @@ internal unsafe partial class Module1
 		delete(block, byteCount);
 	}
 
-	internal static std.@mr* dbn(std.@mr* c)
+	internal static std.mr* dbn(std.mr* c)
 	{
 		return c;
 	}
 
-	internal static std.@mu* dbo(std.@mt* c)
+	internal static std.mu* dbo(std.mt* c)
 	{
-		return (std.@mu*)c;
+		return (std.mu*)c;
 	}
 
-	internal static void dbp(std.@mk* c, std.@mk* _Right)
+	internal static void dbp(std.mk* c, std.mk* _Right)
 	{
 	}
 
-	internal static std.@ms* dbq(std.@ms* c)
+	internal static std.ms* dbq(std.ms* c)
 	{
 		*(uint*)c = 0;
 		*(uint*)((byte*)c + 4) = 0;
@@ -114,7 +114,7 @@ internal unsafe partial class Module1
 	/// <summary>
 	/// Same large-block release rule as dbm.
 	/// </summary>
-	internal static void dbs(std.@mu* c, Session** _Ptr, uint _Count)
+	internal static void dbs(std.mu* c, Session** _Ptr, uint _Count)
 	{
 		uint byteCount = _Count << 2;
 		void* block = _Ptr;
@@ -134,21 +134,21 @@ internal unsafe partial class Module1
 		delete(block, byteCount);
 	}
 
-	internal static std.@mu* dbt(std.@mu* c)
+	internal static std.mu* dbt(std.mu* c)
 	{
 		return c;
 	}
 
-	internal static std.@my* dbu(std.@mw* c)
+	internal static std.my* dbu(std.mw* c)
 	{
-		return (std.@my*)c;
+		return (std.my*)c;
 	}
 
-	internal static void dbv(std.@mm* c, std.@mm* _Right)
+	internal static void dbv(std.mm* c, std.mm* _Right)
 	{
 	}
 
-	internal static std.@mv* dbw(std.@mv* c)
+	internal static std.mv* dbw(std.mv* c)
 	{
 		*(uint*)c = 0;
 		*(uint*)((byte*)c + 4) = 0;
@@ -159,7 +159,7 @@ internal unsafe partial class Module1
 	/// <summary>
 	/// Same large-block release rule as dbm.
 	/// </summary>
-	internal static void dby(std.@my* c, MetaDataPage** _Ptr, uint _Count)
+	internal static void dby(std.my* c, MetaDataPage** _Ptr, uint _Count)
 	{
 		uint byteCount = _Count << 2;
 		void* block = _Ptr;
@@ -179,7 +179,7 @@ internal unsafe partial class Module1
 		delete(block, byteCount);
 	}
 
-	internal static std.@my* dbz(std.@my* c)
+	internal static std.my* dbz(std.my* c)
 	{
 		return c;
 	}
@@ -213,7 +213,7 @@ internal unsafe partial class Module1
 	/// The count is read through a pointer. Above 0x3FFFFFFF, count &lt;&lt; 2 would no longer fit
 	/// in 32 bits, so ars is called before shifting.
 	/// </summary>
-	internal static FileInformation** dco(std.@mr* _Al, uint* _Count)
+	internal static FileInformation** dco(std.mr* _Al, uint* _Count)
 	{
 		uint count = *_Count;
 		if (0x3fffffff < count)
@@ -232,7 +232,7 @@ internal unsafe partial class Module1
 		return _Ptr;
 	}
 
-	internal static void dcq(std.@mr* __unnamed000, FileInformation** _Ptr, FileInformation** c)
+	internal static void dcq(std.mr* __unnamed000, FileInformation** _Ptr, FileInformation** c)
 	{
 		*_Ptr = *c;
 	}
@@ -247,7 +247,7 @@ internal unsafe partial class Module1
 		*_Obj = *c;
 	}
 
-	internal static Session** dcu(std.@mu* _Al, uint* _Count)
+	internal static Session** dcu(std.mu* _Al, uint* _Count)
 	{
 		uint count = *_Count;
 		if (0x3fffffff < count)
@@ -264,7 +264,7 @@ internal unsafe partial class Module1
 		return _Ptr;
 	}
 
-	internal static void dcw(std.@mu* __unnamed000, Session** _Ptr, Session** c)
+	internal static void dcw(std.mu* __unnamed000, Session** _Ptr, Session** c)
 	{
 		*_Ptr = *c;
 	}
@@ -279,7 +279,7 @@ internal unsafe partial class Module1
 		*_Obj = *c;
 	}
 
-	internal static MetaDataPage** dda(std.@my* _Al, uint* _Count)
+	internal static MetaDataPage** dda(std.my* _Al, uint* _Count)
 	{
 		uint count = *_Count;
 		if (0x3fffffff < count)
@@ -296,7 +296,7 @@ internal unsafe partial class Module1
 		return _Ptr;
 	}
 
-	internal static void ddc(std.@my* __unnamed000, MetaDataPage** _Ptr, MetaDataPage** c)
+	internal static void ddc(std.my* __unnamed000, MetaDataPage** _Ptr, MetaDataPage** c)
 	{
 		*_Ptr = *c;
 	}
@@ -310,7 +310,7 @@ internal unsafe partial class Module1
 	/// A non-null pointer at offset 4 is storage that was never handed over to the list. It is
 	/// freed using the element count at offset 8, so that count must match what was allocated.
 	/// </summary>
-	internal static void ddh(std.@mj._Reallocation_guard2* c)
+	internal static void ddh(std.mj._Reallocation_guard2* c)
 	{
 		if (*(void**)((byte*)c + 4) != null)
 		{
@@ -333,7 +333,7 @@ internal unsafe partial class Module1
 		}
 	}
 
-	internal static void ddi(std.@mj* c, FileInformation** A_0, FileInformation** A_1)
+	internal static void ddi(std.mj* c, FileInformation** A_0, FileInformation** A_1)
 	{
 	}
 
@@ -342,7 +342,7 @@ internal unsafe partial class Module1
 	/// pointer, so the full capacity is released, not just the size. _Newvec must hold _Newcapacity
 	/// elements, and _Newsize must not exceed it. No elements are copied here.
 	/// </summary>
-	internal static void ddk(std.@mj* c, FileInformation** _Newvec, uint _Newsize, uint _Newcapacity)
+	internal static void ddk(std.mj* c, FileInformation** _Newvec, uint _Newsize, uint _Newcapacity)
 	{
 		if (*(FileInformation***)c != null)
 		{
@@ -373,7 +373,7 @@ internal unsafe partial class Module1
 	/// <summary>
 	/// Grows by half: a capacity of 10 gives 15, but a request for 20 gives 20.
 	/// </summary>
-	internal static uint ddl(std.@mj* c, uint _Newsize)
+	internal static uint ddl(std.mj* c, uint _Newsize)
 	{
 		uint capacity = (uint)(*(int*)((byte*)c + 8) - *(int*)c >> 2);
 		// The test is written as a subtraction so that capacity plus half can't wrap. Once the sum
@@ -390,12 +390,12 @@ internal unsafe partial class Module1
 	/// <summary>
 	/// This is the same limit that dco and dew enforce before allocating.
 	/// </summary>
-	internal static uint ddm(std.@mj* c)
+	internal static uint ddm(std.mj* c)
 	{
 		return 1073741823;
 	}
 
-	internal static void ddn(std.@ml._Reallocation_guard2* c)
+	internal static void ddn(std.ml._Reallocation_guard2* c)
 	{
 		if (*(void**)((byte*)c + 4) != null)
 		{
@@ -418,11 +418,11 @@ internal unsafe partial class Module1
 		}
 	}
 
-	internal static void ddo(std.@ml* c, Session** A_0, Session** A_1)
+	internal static void ddo(std.ml* c, Session** A_0, Session** A_1)
 	{
 	}
 
-	internal static void ddq(std.@ml* c, Session** _Newvec, uint _Newsize, uint _Newcapacity)
+	internal static void ddq(std.ml* c, Session** _Newvec, uint _Newsize, uint _Newcapacity)
 	{
 		if (*(Session***)c != null)
 		{
@@ -448,7 +448,7 @@ internal unsafe partial class Module1
 		*(Session***)((byte*)c + 8) = _Newvec + _Newcapacity;
 	}
 
-	internal static uint ddr(std.@ml* c, uint _Newsize)
+	internal static uint ddr(std.ml* c, uint _Newsize)
 	{
 		uint capacity = (uint)(*(int*)((byte*)c + 8) - *(int*)c >> 2);
 		if (capacity <= 1073741823 - (capacity >> 1))
@@ -459,12 +459,12 @@ internal unsafe partial class Module1
 		return 1073741823;
 	}
 
-	internal static uint dds(std.@ml* c)
+	internal static uint dds(std.ml* c)
 	{
 		return 1073741823;
 	}
 
-	internal static void ddt(std.@mn._Reallocation_guard2* c)
+	internal static void ddt(std.mn._Reallocation_guard2* c)
 	{
 		if (*(void**)((byte*)c + 4) != null)
 		{
@@ -487,11 +487,11 @@ internal unsafe partial class Module1
 		}
 	}
 
-	internal static void ddu(std.@mn* c, MetaDataPage** A_0, MetaDataPage** A_1)
+	internal static void ddu(std.mn* c, MetaDataPage** A_0, MetaDataPage** A_1)
 	{
 	}
 
-	internal static void ddw(std.@mn* c, MetaDataPage** _Newvec, uint _Newsize, uint _Newcapacity)
+	internal static void ddw(std.mn* c, MetaDataPage** _Newvec, uint _Newsize, uint _Newcapacity)
 	{
 		if (*(MetaDataPage***)c != null)
 		{
@@ -517,7 +517,7 @@ internal unsafe partial class Module1
 		*(MetaDataPage***)((byte*)c + 8) = _Newvec + _Newcapacity;
 	}
 
-	internal static uint ddx(std.@mn* c, uint _Newsize)
+	internal static uint ddx(std.mn* c, uint _Newsize)
 	{
 		uint capacity = (uint)(*(int*)((byte*)c + 8) - *(int*)c >> 2);
 		if (capacity <= 1073741823 - (capacity >> 1))
@@ -528,7 +528,7 @@ internal unsafe partial class Module1
 		return 1073741823;
 	}
 
-	internal static uint ddy(std.@mn* c)
+	internal static uint ddy(std.mn* c)
 	{
 		return 1073741823;
 	}
@@ -567,13 +567,13 @@ internal unsafe partial class Module1
 	/// Hands the built range to the caller. First is set to last so nothing remains for dem to
 	/// undo, and the end of the built range is returned.
 	/// </summary>
-	internal static MetaDataPage** del(std.@ne* c)
+	internal static MetaDataPage** del(std.ne* c)
 	{
 		*(MetaDataPage***)c = *(MetaDataPage***)((byte*)c + 4);
 		return *(MetaDataPage***)((byte*)c + 4);
 	}
 
-	internal static void dem(std.@ne* c)
+	internal static void dem(std.ne* c)
 	{
 	}
 
@@ -581,65 +581,65 @@ internal unsafe partial class Module1
 	/// Starts with first and last both at _Dest, which is an empty range, and keeps the allocator
 	/// at offset 8.
 	/// </summary>
-	internal static std.@ne* den(std.@ne* c, MetaDataPage** _Dest, std.@my* _Al_)
+	internal static std.ne* den(std.ne* c, MetaDataPage** _Dest, std.my* _Al_)
 	{
 		*(MetaDataPage***)c = _Dest;
 		*(MetaDataPage***)((byte*)c + 4) = _Dest;
-		*(std.@my**)((byte*)c + 8) = _Al_;
+		*(std.my**)((byte*)c + 8) = _Al_;
 		return c;
 	}
 
-	internal static Session** deo(std.@nd* c)
+	internal static Session** deo(std.nd* c)
 	{
 		*(Session***)c = *(Session***)((byte*)c + 4);
 		return *(Session***)((byte*)c + 4);
 	}
 
-	internal static void dep(std.@nd* c)
+	internal static void dep(std.nd* c)
 	{
 	}
 
-	internal static std.@nd* deq(std.@nd* c, Session** _Dest, std.@mu* _Al_)
+	internal static std.nd* deq(std.nd* c, Session** _Dest, std.mu* _Al_)
 	{
 		*(Session***)c = _Dest;
 		*(Session***)((byte*)c + 4) = _Dest;
-		*(std.@mu**)((byte*)c + 8) = _Al_;
+		*(std.mu**)((byte*)c + 8) = _Al_;
 		return c;
 	}
 
-	internal static FileInformation** der(std.@nc* c)
+	internal static FileInformation** der(std.nc* c)
 	{
 		*(FileInformation***)c = *(FileInformation***)((byte*)c + 4);
 		return *(FileInformation***)((byte*)c + 4);
 	}
 
-	internal static void des(std.@nc* c)
+	internal static void des(std.nc* c)
 	{
 	}
 
-	internal static std.@nc* det(std.@nc* c, FileInformation** _Dest, std.@mr* _Al_)
+	internal static std.nc* det(std.nc* c, FileInformation** _Dest, std.mr* _Al_)
 	{
 		*(FileInformation***)c = _Dest;
 		*(FileInformation***)((byte*)c + 4) = _Dest;
-		*(std.@mr**)((byte*)c + 8) = _Al_;
+		*(std.mr**)((byte*)c + 8) = _Al_;
 		return c;
 	}
 
-	internal static uint deu(std.@mr* A_0)
+	internal static uint deu(std.mr* A_0)
 	{
 		return 1073741823;
 	}
 
-	internal static std.@mr* dtb(std.@mj* c)
+	internal static std.mr* dtb(std.mj* c)
 	{
-		return (std.@mr*)c;
+		return (std.mr*)c;
 	}
 
 	/// <summary>
 	/// Returns the capacity, measured from first at offset 0 to end at offset 8, with 4-byte
 	/// elements.
 	/// </summary>
-	internal static uint dev(std.@mj* c)
+	internal static uint dev(std.mj* c)
 	{
 		return *(uint*)((byte*)c + 8) - *(uint*)c >> 2;
 	}
@@ -648,7 +648,7 @@ internal unsafe partial class Module1
 	/// Unlike dco, this takes the count by value, but the same 0x3FFFFFFF limit and null-for-zero
 	/// rule apply.
 	/// </summary>
-	internal static FileInformation** dew(std.@mr* c, uint _Count)
+	internal static FileInformation** dew(std.mr* c, uint _Count)
 	{
 		if (_Count > 1073741823)
 		{
@@ -659,22 +659,22 @@ internal unsafe partial class Module1
 		return (FileInformation**)block;
 	}
 
-	internal static uint dex(std.@mu* A_0)
+	internal static uint dex(std.mu* A_0)
 	{
 		return 1073741823;
 	}
 
-	internal static std.@mu* dtc(std.@ml* c)
+	internal static std.mu* dtc(std.ml* c)
 	{
-		return (std.@mu*)c;
+		return (std.mu*)c;
 	}
 
-	internal static uint dey(std.@ml* c)
+	internal static uint dey(std.ml* c)
 	{
 		return *(uint*)((byte*)c + 8) - *(uint*)c >> 2;
 	}
 
-	internal static Session** dez(std.@mu* c, uint _Count)
+	internal static Session** dez(std.mu* c, uint _Count)
 	{
 		if (_Count > 1073741823)
 		{
@@ -685,22 +685,22 @@ internal unsafe partial class Module1
 		return (Session**)block;
 	}
 
-	internal static uint dfa(std.@my* A_0)
+	internal static uint dfa(std.my* A_0)
 	{
 		return 1073741823;
 	}
 
-	internal static std.@my* dtd(std.@mn* c)
+	internal static std.my* dtd(std.mn* c)
 	{
-		return (std.@my*)c;
+		return (std.my*)c;
 	}
 
-	internal static uint dfb(std.@mn* c)
+	internal static uint dfb(std.mn* c)
 	{
 		return *(uint*)((byte*)c + 8) - *(uint*)c >> 2;
 	}
 
-	internal static MetaDataPage** dfc(std.@my* c, uint _Count)
+	internal static MetaDataPage** dfc(std.my* c, uint _Count)
 	{
 		if (_Count > 1073741823)
 		{
@@ -721,7 +721,7 @@ internal unsafe partial class Module1
 		return _Arg;
 	}
 
-	internal static void dfg(std.@mr* __unnamed000, FileInformation** _Ptr, FileInformation** c)
+	internal static void dfg(std.mr* __unnamed000, FileInformation** _Ptr, FileInformation** c)
 	{
 		*_Ptr = *c;
 	}
@@ -736,7 +736,7 @@ internal unsafe partial class Module1
 		return _Arg;
 	}
 
-	internal static void dfk(std.@mu* __unnamed000, Session** _Ptr, Session** c)
+	internal static void dfk(std.mu* __unnamed000, Session** _Ptr, Session** c)
 	{
 		*_Ptr = *c;
 	}
@@ -751,24 +751,24 @@ internal unsafe partial class Module1
 		return _Arg;
 	}
 
-	internal static void dfo(std.@my* __unnamed000, MetaDataPage** _Ptr, MetaDataPage** c)
+	internal static void dfo(std.my* __unnamed000, MetaDataPage** _Ptr, MetaDataPage** c)
 	{
 		*_Ptr = *c;
 	}
 
-	internal static std.@mr* dte(std.@mq* c)
+	internal static std.mr* dte(std.mq* c)
 	{
-		return (std.@mr*)c;
+		return (std.mr*)c;
 	}
 
-	internal static std.@mu* dtf(std.@mt* c)
+	internal static std.mu* dtf(std.mt* c)
 	{
-		return (std.@mu*)c;
+		return (std.mu*)c;
 	}
 
-	internal static std.@my* dtg(std.@mw* c)
+	internal static std.my* dtg(std.mw* c)
 	{
-		return (std.@my*)c;
+		return (std.my*)c;
 	}
 
 	internal static void dfp(FileInformation*** _Val, int* _Off)
@@ -806,26 +806,26 @@ internal unsafe partial class Module1
 		return _Where;
 	}
 
-	internal static std.@ni* dfy(std.@ni* c)
+	internal static std.ni* dfy(std.ni* c)
 	{
 		*(uint*)c = 0;
 		return c;
 	}
 
-	internal static std.@nj* dgb(std.@nj* c)
+	internal static std.nj* dgb(std.nj* c)
 	{
 		*(uint*)c = 0;
 		return c;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static bool dgc(std.@nk* c, std.@nk* _Right)
+	internal static bool dgc(std.nk* c, std.nk* _Right)
 	{
 		// Two iterators differ when they hold different element addresses.
 		return *(uint*)c != *(uint*)_Right;
 	}
 
-	internal static std.@nk* dgd(std.@nk* c)
+	internal static std.nk* dgd(std.nk* c)
 	{
 		*(uint*)c = 0;
 		return c;
@@ -834,29 +834,29 @@ internal unsafe partial class Module1
 	/// <summary>
 	/// Advances by one element, which is a 4-byte pointer.
 	/// </summary>
-	internal static std.@nj* dge(std.@nj* c)
+	internal static std.nj* dge(std.nj* c)
 	{
 		*(int*)c = *(int*)c + 4;
 		return c;
 	}
 
-	internal static BatchLogItem** dgf(std.@nj* c)
+	internal static BatchLogItem** dgf(std.nj* c)
 	{
 		return *(BatchLogItem***)c;
 	}
 
-	internal static uint dgg(std.@nl* c)
+	internal static uint dgg(std.nl* c)
 	{
 		return *(uint*)((byte*)c + 4) - *(uint*)c >> 2;
 	}
 
-	internal static std.@nj* dgh(std.@nl* c, std.@nj* k)
+	internal static std.nj* dgh(std.nl* c, std.nj* k)
 	{
 		*(uint*)k = *(uint*)((byte*)c + 4);
 		return k;
 	}
 
-	internal static std.@nj* dgi(std.@nl* c, std.@nj* k)
+	internal static std.nj* dgi(std.nl* c, std.nj* k)
 	{
 		*(uint*)k = *(uint*)c;
 		return k;
@@ -865,12 +865,12 @@ internal unsafe partial class Module1
 	/// <summary>
 	/// Tears the list down through dhq, leaving it empty with no storage.
 	/// </summary>
-	internal static void dgj(std.@nl* c)
+	internal static void dgj(std.nl* c)
 	{
 		dhq(c);
 	}
 
-	internal static std.@nl* dgk(std.@nl* c)
+	internal static std.nl* dgk(std.nl* c)
 	{
 		*(uint*)c = 0;
 		*(uint*)((byte*)c + 4) = 0;
@@ -879,51 +879,51 @@ internal unsafe partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static bool dgl(std.@nm* c, std.@nm* _Right)
+	internal static bool dgl(std.nm* c, std.nm* _Right)
 	{
 		return *(uint*)c != *(uint*)_Right;
 	}
 
-	internal static std.@nm* dgm(std.@nm* c)
+	internal static std.nm* dgm(std.nm* c)
 	{
 		*(uint*)c = 0;
 		return c;
 	}
 
-	internal static std.@ni* dgn(std.@ni* c)
+	internal static std.ni* dgn(std.ni* c)
 	{
 		*(int*)c = *(int*)c + 4;
 		return c;
 	}
 
-	internal static BatchLog** dgo(std.@ni* c)
+	internal static BatchLog** dgo(std.ni* c)
 	{
 		return *(BatchLog***)c;
 	}
 
-	internal static uint dgp(std.@nn* c)
+	internal static uint dgp(std.nn* c)
 	{
 		return *(uint*)((byte*)c + 4) - *(uint*)c >> 2;
 	}
 
-	internal static std.@ni* dgq(std.@nn* c, std.@ni* k)
+	internal static std.ni* dgq(std.nn* c, std.ni* k)
 	{
 		*(uint*)k = *(uint*)((byte*)c + 4);
 		return k;
 	}
 
-	internal static std.@ni* dgr(std.@nn* c, std.@ni* k)
+	internal static std.ni* dgr(std.nn* c, std.ni* k)
 	{
 		*(uint*)k = *(uint*)c;
 		return k;
 	}
 
-	internal static void dgs(std.@nn* c)
+	internal static void dgs(std.nn* c)
 	{
 		dhy(c);
 	}
 
-	internal static std.@nn* dgt(std.@nn* c)
+	internal static std.nn* dgt(std.nn* c)
 	{
 		*(uint*)c = 0;
 		*(uint*)((byte*)c + 4) = 0;
@@ -937,7 +937,7 @@ internal unsafe partial class Module1
 	/// </summary>
 	internal static BatchLogItem** dgu(nh* c, int index)
 	{
-		std.@no* items = *(std.@no**)((byte*)c + 4);
+		std.no* items = *(std.no**)((byte*)c + 4);
 		if ((uint)(*(int*)((byte*)items + 4) - *(int*)items >> 2) <= (uint)index)
 		{
 			dij();
@@ -949,12 +949,12 @@ internal unsafe partial class Module1
 
 	internal static void dgv(nh* c, BatchLogItem** item)
 	{
-		did(*(std.@nl**)((byte*)c + 4), item);
+		did(*(std.nl**)((byte*)c + 4), item);
 	}
 
 	internal static int dgw(nh* c)
 	{
-		std.@no* items = *(std.@no**)((byte*)c + 4);
+		std.no* items = *(std.no**)((byte*)c + 4);
 		return *(int*)((byte*)items + 4) - *(int*)items >> 2;
 	}
 
@@ -963,7 +963,7 @@ internal unsafe partial class Module1
 	/// </summary>
 	internal static void dgx(nh* c)
 	{
-		std.@no* items = *(std.@no**)((byte*)c + 4);
+		std.no* items = *(std.no**)((byte*)c + 4);
 		if (*(int*)items != *(int*)((byte*)items + 4))
 		{
 			*(int*)((byte*)items + 4) = *(int*)items;
@@ -975,7 +975,7 @@ internal unsafe partial class Module1
 	/// </summary>
 	internal static BatchLog** dgz(ng* c, int index)
 	{
-		std.@nr* items = *(std.@nr**)((byte*)c + 4);
+		std.nr* items = *(std.nr**)((byte*)c + 4);
 		if ((uint)(*(int*)((byte*)items + 4) - *(int*)items >> 2) <= (uint)index)
 		{
 			dip();
@@ -985,42 +985,42 @@ internal unsafe partial class Module1
 
 	internal static void dha(ng* c, BatchLog** item)
 	{
-		dif(*(std.@nn**)((byte*)c + 4), item);
+		dif(*(std.nn**)((byte*)c + 4), item);
 	}
 
 	internal static int dhb(ng* c)
 	{
-		std.@nr* items = *(std.@nr**)((byte*)c + 4);
+		std.nr* items = *(std.nr**)((byte*)c + 4);
 		return *(int*)((byte*)items + 4) - *(int*)items >> 2;
 	}
 
 	internal static void dhc(ng* c)
 	{
-		std.@nr* items = *(std.@nr**)((byte*)c + 4);
+		std.nr* items = *(std.nr**)((byte*)c + 4);
 		if (*(int*)items != *(int*)((byte*)items + 4))
 		{
 			*(int*)((byte*)items + 4) = *(int*)items;
 		}
 	}
 
-	internal static std.@nj* dgb(std.@nj* c, BatchLogItem** A_0, std.@_Container_base0* A_1)
+	internal static std.nj* dgb(std.nj* c, BatchLogItem** A_0, std._Container_base0* A_1)
 	{
 		*(BatchLogItem***)c = A_0;
 		return c;
 	}
 
-	internal static std.@ni* dfy(std.@ni* c, BatchLog** A_0, std.@_Container_base0* A_1)
+	internal static std.ni* dfy(std.ni* c, BatchLog** A_0, std._Container_base0* A_1)
 	{
 		*(BatchLog***)c = A_0;
 		return c;
 	}
 
-	internal static std.@no* dhg(std.@no* _Val)
+	internal static std.no* dhg(std.no* _Val)
 	{
 		return _Val;
 	}
 
-	internal static std.@np* dhh(std.@np* c, std.@_Zero_then_variadic_args_t A_0)
+	internal static std.np* dhh(std.np* c, std._Zero_then_variadic_args_t A_0)
 	{
 		*(uint*)c = 0;
 		*(uint*)((byte*)c + 4) = 0;
@@ -1028,12 +1028,12 @@ internal unsafe partial class Module1
 		return c;
 	}
 
-	internal static std.@nr* dhj(std.@nr* _Val)
+	internal static std.nr* dhj(std.nr* _Val)
 	{
 		return _Val;
 	}
 
-	internal static std.@ns* dhk(std.@ns* c, std.@_Zero_then_variadic_args_t A_0)
+	internal static std.ns* dhk(std.ns* c, std._Zero_then_variadic_args_t A_0)
 	{
 		*(uint*)c = 0;
 		*(uint*)((byte*)c + 4) = 0;
@@ -1042,38 +1042,38 @@ internal unsafe partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static bool dhm(std.@nk* c, std.@nk* _Right)
+	internal static bool dhm(std.nk* c, std.nk* _Right)
 	{
 		return *(uint*)c == *(uint*)_Right;
 	}
 
-	internal static std.@nk* dhn(std.@nk* c)
+	internal static std.nk* dhn(std.nk* c)
 	{
 		*(int*)c = *(int*)c + 4;
 		return c;
 	}
 
-	internal static BatchLogItem** dho(std.@nk* c)
+	internal static BatchLogItem** dho(std.nk* c)
 	{
 		return *(BatchLogItem***)c;
 	}
 
-	internal static std.@nk* dgd(std.@nk* c, BatchLogItem** _Parg, std.@_Container_base0* _Pvector)
+	internal static std.nk* dgd(std.nk* c, BatchLogItem** _Parg, std._Container_base0* _Pvector)
 	{
 		*(BatchLogItem***)c = _Parg;
 		return c;
 	}
 
-	internal static std.@nq* dhp(std.@nl* c)
+	internal static std.nq* dhp(std.nl* c)
 	{
-		return (std.@nq*)c;
+		return (std.nq*)c;
 	}
 
 	/// <summary>
 	/// Releases the storage and zeroes all three pointers, so the list reads as empty with no
 	/// storage. A list whose first is already null is left as it is, so a second call does nothing.
 	/// </summary>
-	internal static void dhq(std.@nl* c)
+	internal static void dhq(std.nl* c)
 	{
 		if (*(int*)c != 0)
 		{
@@ -1102,7 +1102,7 @@ internal unsafe partial class Module1
 	/// <summary>
 	/// Same unsigned bound as dgu. Here the position is already unsigned, so no cast is needed.
 	/// </summary>
-	internal static BatchLogItem** dhr(std.@nl* c, uint _Pos)
+	internal static BatchLogItem** dhr(std.nl* c, uint _Pos)
 	{
 		if ((*(uint*)((byte*)c + 4) - *(uint*)c >> 2) <= _Pos)
 		{
@@ -1114,7 +1114,7 @@ internal unsafe partial class Module1
 	/// <summary>
 	/// Clears without freeing. Compare with dhq, which also releases the storage.
 	/// </summary>
-	internal static void dhs(std.@nl* c)
+	internal static void dhs(std.nl* c)
 	{
 		if (*(int*)c != *(int*)((byte*)c + 4))
 		{
@@ -1122,43 +1122,43 @@ internal unsafe partial class Module1
 		}
 	}
 
-	internal static void dht(std.@nl* c, BatchLogItem** _Val)
+	internal static void dht(std.nl* c, BatchLogItem** _Val)
 	{
 		did(c, _Val);
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static bool dhu(std.@nm* c, std.@nm* _Right)
+	internal static bool dhu(std.nm* c, std.nm* _Right)
 	{
 		return *(uint*)c == *(uint*)_Right;
 	}
 
-	internal static std.@nm* dhv(std.@nm* c)
+	internal static std.nm* dhv(std.nm* c)
 	{
 		*(int*)c = *(int*)c + 4;
 		return c;
 	}
 
-	internal static BatchLog** dhw(std.@nm* c)
+	internal static BatchLog** dhw(std.nm* c)
 	{
 		return *(BatchLog***)c;
 	}
 
-	internal static std.@nm* dgm(std.@nm* c, BatchLog** _Parg, std.@_Container_base0* _Pvector)
+	internal static std.nm* dgm(std.nm* c, BatchLog** _Parg, std._Container_base0* _Pvector)
 	{
 		*(BatchLog***)c = _Parg;
 		return c;
 	}
 
-	internal static std.@nt* dhx(std.@nn* c)
+	internal static std.nt* dhx(std.nn* c)
 	{
-		return (std.@nt*)c;
+		return (std.nt*)c;
 	}
 
 	/// <summary>
 	/// Same release-and-zero rule as dhq, applied to the BatchLog list.
 	/// </summary>
-	internal static void dhy(std.@nn* c)
+	internal static void dhy(std.nn* c)
 	{
 		if (*(int*)c != 0)
 		{
@@ -1184,7 +1184,7 @@ internal unsafe partial class Module1
 		}
 	}
 
-	internal static BatchLog** dhz(std.@nn* c, uint _Pos)
+	internal static BatchLog** dhz(std.nn* c, uint _Pos)
 	{
 		if ((*(uint*)((byte*)c + 4) - *(uint*)c >> 2) <= _Pos)
 		{
@@ -1193,7 +1193,7 @@ internal unsafe partial class Module1
 		return *(BatchLog***)c + _Pos;
 	}
 
-	internal static void dia(std.@nn* c)
+	internal static void dia(std.nn* c)
 	{
 		if (*(int*)c != *(int*)((byte*)c + 4))
 		{
@@ -1201,29 +1201,29 @@ internal unsafe partial class Module1
 		}
 	}
 
-	internal static void dib(std.@nn* c, BatchLog** _Val)
+	internal static void dib(std.nn* c, BatchLog** _Val)
 	{
 		dif(c, _Val);
 	}
 
-	internal static void dic(BatchLogItem** _First, BatchLogItem** _Last, std.@nq* _Al)
+	internal static void dic(BatchLogItem** _First, BatchLogItem** _Last, std.nq* _Al)
 	{
 	}
 
-	internal static void die(BatchLog** _First, BatchLog** _Last, std.@nt* _Al)
+	internal static void die(BatchLog** _First, BatchLog** _Last, std.nt* _Al)
 	{
 	}
 
-	internal static std.@nq* dig(std.@np* c)
+	internal static std.nq* dig(std.np* c)
 	{
-		return (std.@nq*)c;
+		return (std.nq*)c;
 	}
 
-	internal static void dih(std.@nk* c, std.@nk* _Right)
+	internal static void dih(std.nk* c, std.nk* _Right)
 	{
 	}
 
-	internal static std.@no* dii(std.@no* c)
+	internal static std.no* dii(std.no* c)
 	{
 		*(uint*)c = 0;
 		*(uint*)((byte*)c + 4) = 0;
@@ -1234,7 +1234,7 @@ internal unsafe partial class Module1
 	/// <summary>
 	/// Same large-block release rule as dbm.
 	/// </summary>
-	internal static void dik(std.@nq* c, BatchLogItem** _Ptr, uint _Count)
+	internal static void dik(std.nq* c, BatchLogItem** _Ptr, uint _Count)
 	{
 		uint byteCount = _Count << 2;
 		void* block = _Ptr;
@@ -1254,21 +1254,21 @@ internal unsafe partial class Module1
 		delete(block, byteCount);
 	}
 
-	internal static std.@nq* dil(std.@nq* c)
+	internal static std.nq* dil(std.nq* c)
 	{
 		return c;
 	}
 
-	internal static std.@nt* dim(std.@ns* c)
+	internal static std.nt* dim(std.ns* c)
 	{
-		return (std.@nt*)c;
+		return (std.nt*)c;
 	}
 
-	internal static void din(std.@nm* c, std.@nm* _Right)
+	internal static void din(std.nm* c, std.nm* _Right)
 	{
 	}
 
-	internal static std.@nr* dio(std.@nr* c)
+	internal static std.nr* dio(std.nr* c)
 	{
 		*(uint*)c = 0;
 		*(uint*)((byte*)c + 4) = 0;
@@ -1279,7 +1279,7 @@ internal unsafe partial class Module1
 	/// <summary>
 	/// Same large-block release rule as dbm.
 	/// </summary>
-	internal static void diq(std.@nt* c, BatchLog** _Ptr, uint _Count)
+	internal static void diq(std.nt* c, BatchLog** _Ptr, uint _Count)
 	{
 		uint byteCount = _Count << 2;
 		void* block = _Ptr;
@@ -1299,7 +1299,7 @@ internal unsafe partial class Module1
 		delete(block, byteCount);
 	}
 
-	internal static std.@nt* dir(std.@nt* c)
+	internal static std.nt* dir(std.nt* c)
 	{
 		return c;
 	}
