@@ -4,46 +4,46 @@ using System.Runtime.InteropServices;
 internal partial class Module1
 {
     /// <summary>
-    /// Stores the new pointer and returns the previous one, in the same way as cdn.
+    /// Stores the new pointer and returns the previous one, in the same way as ExchangeNodeWithNull.
     /// </summary>
-    internal static unsafe std.jy* cbd(std.jy** _Val, std.jy** _New_val)
+    internal static unsafe std.jy* ExchangeNode(std.jy** _Val, std.jy** _New_val)
     {
         var _Result = *(std.jy**)(_Val + 0);
         *(std.jy**)(_Val + 0) = *(std.jy**)(_New_val + 0);
         return _Result;
     }
 
-    internal static unsafe void cbf(std.ke* _Al, std.jy* _Ptr)
+    internal static unsafe void FreeNode(std.ke* _Al, std.jy* _Ptr)
     {
         delete(_Ptr, 48u);
     }
 
-    internal static unsafe std.kf* cbi(std.kf* _This_arg, std.jy** _Val1, bool* _Val2)
+    internal static unsafe std.kf* InitInsertResult(std.kf* _This_arg, std.jy** _Val1, bool* _Val2)
     {
         *(std.jy**)_This_arg = *(std.jy**)_Val1;
         *(bool*)((byte*)_This_arg + 4) = *(bool*)_Val2;
         return _This_arg;
     }
 
-    internal static unsafe FtxString* cbj(FtxString* _Arg)
+    internal static unsafe FtxString* ForwardString(FtxString* _Arg)
     {
         return _Arg;
     }
 
-    internal static unsafe std.kk* cbk(std.kk* _This_arg, FtxString* _Right)
+    internal static unsafe std.kk* InitKeyTuple(std.kk* _This_arg, FtxString* _Right)
     {
         *(FtxString**)_This_arg = _Right;
         return _This_arg;
     }
 
-    internal static unsafe std.kf* cbm(std.kf* _This_arg, std.jy** _Val1, bool* _Val2)
+    internal static unsafe std.kf* InitEmplaceResult(std.kf* _This_arg, std.jy** _Val1, bool* _Val2)
     {
         *(std.jy**)_This_arg = *(std.jy**)_Val1;
         *(bool*)((byte*)_This_arg + 4) = *(bool*)_Val2;
         return _This_arg;
     }
 
-    internal static unsafe std.ke* cbn(std.ke* _Arg)
+    internal static unsafe std.ke* ForwardNodeAllocator(std.ke* _Arg)
     {
         return _Arg;
     }
@@ -52,7 +52,7 @@ internal partial class Module1
     /// Starts empty: a null node pointer and a count of 0 at byte 4. The allocator argument is not
     /// stored.
     /// </summary>
-    internal static unsafe std.km* cbo(std.km* _This_arg, std._One_then_variadic_args_t __unnamed000, std.ki* _Val1, std._One_then_variadic_args_t* _Unused2, std.ke* _Al)
+    internal static unsafe std.km* InitComparerTreePairWithAllocator(std.km* _This_arg, std._One_then_variadic_args_t __unnamed000, std.ki* _Val1, std._One_then_variadic_args_t* _Unused2, std.ke* _Al)
     {
         var _Unused = *(std._One_then_variadic_args_t*)_Unused2;
         *(std.jy**)_This_arg = default(std.jy*);
@@ -60,12 +60,12 @@ internal partial class Module1
         return _This_arg;
     }
 
-    internal static unsafe std.jw* cbr(std.jw* _Val)
+    internal static unsafe std.jw* MoveMapValue(std.jw* _Val)
     {
         return _Val;
     }
 
-    internal static unsafe FtxString* cbt(std.jt* _This_arg, FtxString* _Val)
+    internal static unsafe FtxString* EmplaceBackString(std.jt* _This_arg, FtxString* _Val)
     {
         // There is spare room whenever the end pointer at byte 4 has not reached the end of
         // storage at byte 8.
@@ -80,21 +80,21 @@ internal partial class Module1
         return cdk(_This_arg, *(FtxString**)((byte*)_This_arg + 4), _Val);
     }
 
-    internal static unsafe std.jz* cbu(std.jz* _Val)
+    internal static unsafe std.jz* MoveTreeValue(std.jz* _Val)
     {
         return _Val;
     }
 
-    internal static unsafe std.jx* cbv(std.jx* _Val)
+    internal static unsafe std.jx* MoveTree(std.jx* _Val)
     {
         return _Val;
     }
 
-    internal static unsafe void cbw(std.ke* _Left, std.ke* _Right)
+    internal static unsafe void PropagateNodeAllocator(std.ke* _Left, std.ke* _Right)
     {
     }
 
-    internal static unsafe std.km* cbx(std.km* _This_arg, std._One_then_variadic_args_t __unnamed000, std.ki* _Val1, std._Zero_then_variadic_args_t* _Unused2)
+    internal static unsafe std.km* InitComparerTreePair(std.km* _This_arg, std._One_then_variadic_args_t __unnamed000, std.ki* _Val1, std._Zero_then_variadic_args_t* _Unused2)
     {
         var _Unused = *(std._Zero_then_variadic_args_t*)_Unused2;
         *(std.jy**)_This_arg = default(std.jy*);
@@ -120,17 +120,17 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Hands ownership of the node at byte 4 to the caller and nulls the field, so a later cdp will
+    /// Hands ownership of the node at byte 4 to the caller and nulls the field, so a later FreeTempNode will
     /// not free it.
     /// </summary>
-    internal static unsafe std.jy* ccb(std.ko* _This_arg)
+    internal static unsafe std.jy* ReleaseTempNode(std.ko* _This_arg)
     {
         var _Result = *(std.jy**)((byte*)_This_arg + 4);
         *(std.jy**)((byte*)_This_arg + 4) = default(std.jy*);
         return _Result;
     }
 
-    internal static unsafe std.kd* ccd(std.kc* _Left)
+    internal static unsafe std.kd* GetStringAllocator(std.kc* _Left)
     {
         return (std.kd*)_Left;
     }
@@ -139,7 +139,7 @@ internal partial class Module1
     {
     }
 
-    internal static unsafe std.kb* ccf(std.kb* _This_arg)
+    internal static unsafe std.kb* InitStringVectorValue(std.kb* _This_arg)
     {
         *(byte**)_This_arg = null;
         *(byte**)((byte*)_This_arg + 4) = null;
@@ -152,7 +152,7 @@ internal partial class Module1
     /// allocating call, because it decides both the size given to delete and whether the pointer
     /// has to be adjusted first.
     /// </summary>
-    internal static unsafe void cch(std.kd* _This_arg, FtxString* _Ptr, uint _Count)
+    internal static unsafe void DeallocateStrings(std.kd* _This_arg, FtxString* _Ptr, uint _Count)
     {
         var _Size = _Count * 16u;
         void* _Ptr2;
@@ -182,17 +182,17 @@ internal partial class Module1
         delete(ptr, _Size);
     }
 
-    internal static unsafe std.kd* cci(std.kd* _This_arg)
+    internal static unsafe std.kd* InitStringAllocator(std.kd* _This_arg)
     {
         return _This_arg;
     }
 
-    internal static unsafe std.ke* ccj(std.kp* _Left)
+    internal static unsafe std.ke* GetNodeAllocator(std.kp* _Left)
     {
         return (std.ke*)_Left;
     }
 
-    internal static unsafe std.ke* dst(std.kp* _Left)
+    internal static unsafe std.ke* GetNodeAllocatorConst(std.kp* _Left)
     {
         return (std.ke*)_Left;
     }
@@ -200,36 +200,36 @@ internal partial class Module1
     /// <summary>
     /// A node's value starts at byte 16, after its three links and two flag bytes.
     /// </summary>
-    internal static unsafe std.jw* ccl(std.jq* _This_arg)
+    internal static unsafe std.jw* GetNodeValue(std.jq* _This_arg)
     {
         return (std.jw*)((byte*)*(void**)_This_arg + 16);
     }
 
-    internal static unsafe std.jz* dsq(std.jx* _Left)
+    internal static unsafe std.jz* GetTreeValue(std.jx* _Left)
     {
         return (std.jz*)_Left;
     }
 
-    internal static unsafe std.ki* ccn(std.jx* _This_arg)
+    internal static unsafe std.ki* GetKeyComparer(std.jx* _This_arg)
     {
         return (std.ki*)_This_arg;
     }
 
-    internal static unsafe std.ki* dsu(std.jx* _This_arg)
+    internal static unsafe std.ki* GetKeyComparerConst(std.jx* _This_arg)
     {
         return (std.ki*)_This_arg;
     }
 
-    internal static unsafe void cco(std.jx* _This_arg)
+    internal static unsafe void InitHeadNode(std.jx* _This_arg)
     {
-        *(std.jy**)_This_arg = cdm((std.ke*)_This_arg);
+        *(std.jy**)_This_arg = CreateHeadNode((std.ke*)_This_arg);
     }
 
     /// <summary>
-    /// 89478485 is the node count limit that cdx and cex report. Once the count at byte 4 reaches
+    /// 89478485 is the node count limit that TreeMaxSize and NodeAllocatorMaxSize report. Once the count at byte 4 reaches
     /// it, awd runs.
     /// </summary>
-    internal static unsafe void ccp(std.jx* _This_arg)
+    internal static unsafe void CheckTreeGrowth(std.jx* _This_arg)
     {
         if (89478485u == *(uint*)((byte*)_This_arg + 4))
         {
@@ -242,71 +242,71 @@ internal partial class Module1
         return _Least;
     }
 
-    internal static unsafe void ccs(std.kq* _Left)
+    internal static unsafe void DestroyTempNode(std.kq* _Left)
     {
-        cdp((std.ko*)_Left);
+        FreeTempNode((std.ko*)_Left);
     }
 
-    internal static unsafe std.kp* cct(std.kp* _This_arg, std._One_then_variadic_args_t __unnamed000, std.ke* _Val1)
-    {
-        *(std.jy**)_This_arg = default(std.jy*);
-        *(uint*)((byte*)_This_arg + 4) = 0u;
-        return _This_arg;
-    }
-
-    internal static unsafe std.kp* ccu(std.kp* _This_arg, std._Zero_then_variadic_args_t _Unnamed_0)
+    internal static unsafe std.kp* InitTreePairWithAllocator(std.kp* _This_arg, std._One_then_variadic_args_t __unnamed000, std.ke* _Val1)
     {
         *(std.jy**)_This_arg = default(std.jy*);
         *(uint*)((byte*)_This_arg + 4) = 0u;
         return _This_arg;
     }
 
-    internal static unsafe void ccw(std.jy** _Obj)
+    internal static unsafe std.kp* InitTreePair(std.kp* _This_arg, std._Zero_then_variadic_args_t _Unnamed_0)
+    {
+        *(std.jy**)_This_arg = default(std.jy*);
+        *(uint*)((byte*)_This_arg + 4) = 0u;
+        return _This_arg;
+    }
+
+    internal static unsafe void DestroyNodePointer(std.jy** _Obj)
     {
     }
 
-    internal static unsafe FtxString* ccx(std.jw* _Val)
+    internal static unsafe FtxString* GetValueKey(std.jw* _Val)
     {
         return (FtxString*)_Val;
     }
 
-    internal static unsafe std.jy** ccy(std.jy** _Arg)
+    internal static unsafe std.jy** ForwardNodePointer(std.jy** _Arg)
     {
         return _Arg;
     }
 
-    internal static unsafe std.kk* ccz(std.kk* _This_arg, FtxString* _This_arg0)
+    internal static unsafe std.kk* InitKeyTupleFromKey(std.kk* _This_arg, FtxString* _This_arg0)
     {
         *(FtxString**)_This_arg = _This_arg0;
         return _This_arg;
     }
 
-    internal static unsafe std.kk* cda(std.kk* _Arg)
+    internal static unsafe std.kk* ForwardKeyTuple(std.kk* _Arg)
     {
         return _Arg;
     }
 
-    internal static unsafe void cdc(std.jy** _Obj, std.jy** _Right)
+    internal static unsafe void ConstructNodePointer(std.jy** _Obj, std.jy** _Right)
     {
         *(std.jy**)_Obj = *(std.jy**)_Right;
     }
 
-    internal static unsafe std.jy** cdd(std.jy** _Arg)
+    internal static unsafe std.jy** PassNodePointer(std.jy** _Arg)
     {
         return _Arg;
     }
 
-    internal static unsafe std.ki* cde(std.ki* _Arg)
+    internal static unsafe std.ki* ForwardKeyComparer(std.ki* _Arg)
     {
         return _Arg;
     }
 
-    internal static unsafe std._One_then_variadic_args_t* cdf(std._One_then_variadic_args_t* _Arg)
+    internal static unsafe std._One_then_variadic_args_t* ForwardOneArgsTag(std._One_then_variadic_args_t* _Arg)
     {
         return _Arg;
     }
 
-    internal static unsafe FtxString* cdh(FtxString* _Ptr)
+    internal static unsafe FtxString* UnfancyString(FtxString* _Ptr)
     {
         return _Ptr;
     }
@@ -315,7 +315,7 @@ internal partial class Module1
     /// Appends without checking capacity. The caller must already know that a free slot exists at
     /// byte 4.
     /// </summary>
-    internal static unsafe FtxString* cdj(std.jt* _This_arg, FtxString* _Val)
+    internal static unsafe FtxString* EmplaceStringWithUnusedCapacity(std.jt* _This_arg, FtxString* _Val)
     {
         aqa(*(FtxString**)((byte*)_This_arg + 4), _Val);
         var _Result = *(FtxString**)((byte*)_This_arg + 4);
@@ -323,7 +323,7 @@ internal partial class Module1
         return _Result;
     }
 
-    internal static unsafe std.ki* cdl(std.ki* _Arg)
+    internal static unsafe std.ki* PassKeyComparer(std.ki* _Arg)
     {
         return _Arg;
     }
@@ -331,7 +331,7 @@ internal partial class Module1
     /// <summary>
     /// Creates the sentinel node of an empty tree. This node is 48 bytes and holds no value.
     /// </summary>
-    internal static unsafe std.jy* cdm(std.ke* _Al)
+    internal static unsafe std.jy* CreateHeadNode(std.ke* _Al)
     {
         // All three link fields point back at the node itself. This lets a walk over an empty tree
         // end at once.
@@ -344,14 +344,14 @@ internal partial class Module1
         return (std.jy*)_Head_node;
     }
 
-    internal static unsafe std.jy* cdn(std.jy** _Val, void** _New_val)
+    internal static unsafe std.jy* ExchangeNodeWithNull(std.jy** _Val, void** _New_val)
     {
         var _Result = *(std.jy**)(_Val + 0);
         *(std.jy**)(_Val + 0) = (std.jy*)*(void**)(_New_val + 0);
         return _Result;
     }
 
-    internal static unsafe std.jz* cdo(std.jz* _Val)
+    internal static unsafe std.jz* PassTreeValue(std.jz* _Val)
     {
         return _Val;
     }
@@ -359,7 +359,7 @@ internal partial class Module1
     /// <summary>
     /// Frees the held node only when one exists. A null field is ignored.
     /// </summary>
-    internal static unsafe void cdp(std.ko* _This_arg)
+    internal static unsafe void FreeTempNode(std.ko* _This_arg)
     {
         if (*(std.jy**)((byte*)_This_arg + 4) != null)
         {
@@ -367,21 +367,21 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe std.ki* cdr(std.km* _This_arg)
+    internal static unsafe std.ki* GetKeyComparer(std.km* _This_arg)
     {
         return (std.ki*)_This_arg;
     }
 
-    internal static unsafe std.ki* dsv(std.km* _This_arg)
+    internal static unsafe std.ki* GetKeyComparerConst(std.km* _This_arg)
     {
         return (std.ki*)_This_arg;
     }
 
     /// <summary>
-    /// Same release rule as cch, but for 48-byte tree nodes. _Count must match the count given to
-    /// cey.
+    /// Same release rule as DeallocateStrings, but for 48-byte tree nodes. _Count must match the count given to
+    /// AllocateNodes.
     /// </summary>
-    internal static unsafe void cdw(std.ke* _Al, std.jy* _Ptr, uint _Count)
+    internal static unsafe void DeallocateNodes(std.ke* _Al, std.jy* _Ptr, uint _Count)
     {
         var _Size = _Count * 48u;
         void* _Ptr2;
@@ -402,41 +402,41 @@ internal partial class Module1
         delete(ptr, _Size);
     }
 
-    internal static unsafe uint cdx(std.jx* _This_arg)
+    internal static unsafe uint TreeMaxSize(std.jx* _This_arg)
     {
         return 89478485u;
     }
 
-    internal static unsafe std.kk* ceb(std.kk* _This_arg, std._Exact_args_t __unnamed000, FtxString* _This_arg0)
+    internal static unsafe std.kk* InitKeyTupleExact(std.kk* _This_arg, std._Exact_args_t __unnamed000, FtxString* _This_arg0)
     {
         *(FtxString**)_This_arg = _This_arg0;
         return _This_arg;
     }
 
-    internal static unsafe std.jy** ced(std.jy** _Val)
+    internal static unsafe std.jy** MoveNodePointerValue(std.jy** _Val)
     {
         return _Val;
     }
 
-    internal static unsafe std.jy** cee(std.jy** _Arg)
+    internal static unsafe std.jy** MoveNodePointer(std.jy** _Arg)
     {
         return _Arg;
     }
 
-    internal static unsafe std.jy* cef(std.jx* _This_arg, std.jw* _Val)
+    internal static unsafe std.jy* BuyNode(std.jx* _This_arg, std.jw* _Val)
     {
         return cfs((std.ke*)_This_arg, *(std.jy**)_This_arg, _Val);
     }
 
-    internal static unsafe void ceg(std.kd* _This_arg, FtxString* _Ptr, FtxString* _Val)
+    internal static unsafe void ConstructString(std.kd* _This_arg, FtxString* _Ptr, FtxString* _Val)
     {
         aqa(_Ptr, _Val);
     }
 
     /// <summary>
-    /// Allocation counterpart of cch. The count is read through a pointer and is not modified.
+    /// Allocation counterpart of DeallocateStrings. The count is read through a pointer and is not modified.
     /// </summary>
-    internal static unsafe FtxString* ceh(std.kd* _Al, uint* _Count)
+    internal static unsafe FtxString* AllocateStrings(std.kd* _Al, uint* _Count)
     {
         uint _Bytes;
         void* _Ptr;
@@ -456,7 +456,7 @@ internal partial class Module1
         }
         else if (_Bytes >= 4096u)
         {
-            // Large requests go through auj so that cch can later find the real block start behind
+            // Large requests go through auj so that DeallocateStrings can later find the real block start behind
             // the pointer.
             _Ptr = auj(_Bytes);
         }
@@ -467,17 +467,17 @@ internal partial class Module1
         return (FtxString*)_Ptr;
     }
 
-    internal static unsafe FtxString* cej(FtxString** _It)
+    internal static unsafe FtxString* ReadStringIterator(FtxString** _It)
     {
         return *(FtxString**)(_It + 0);
     }
 
-    internal static unsafe FtxString* cel(FtxString** _It)
+    internal static unsafe FtxString* ReadStringIteratorConst(FtxString** _It)
     {
         return *(FtxString**)(_It + 0);
     }
 
-    internal static unsafe void cem(std.jy** _Obj, std.jy** _Right)
+    internal static unsafe void ConstructNodePointerInPlace(std.jy** _Obj, std.jy** _Right)
     {
         *(std.jy**)_Obj = *(std.jy**)_Right;
     }
@@ -485,7 +485,7 @@ internal partial class Module1
     /// <summary>
     /// Frees every node still held by this object, starting from the node stored at byte 8.
     /// </summary>
-    internal static unsafe void cen(std.jz.ka* _This_arg)
+    internal static unsafe void ReleaseTreeHelper(std.jz.ka* _This_arg)
     {
         // A null first field means there is nothing to free, and the rest of the fields are not
         // read.
@@ -499,7 +499,7 @@ internal partial class Module1
             {
                 do
                 {
-                    cfi(_Left, _Al, *(std.jy**)((byte*)_Ptrleft + 8));
+                    EraseSubtree(_Left, _Al, *(std.jy**)((byte*)_Ptrleft + 8));
                     _Oldnode = _Ptrleft;
                     _Ptrleft = *(std.jy**)_Ptrleft;
                     cbe(_Al, _Oldnode);
@@ -509,21 +509,21 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void ceo(std.ko* _This_arg)
+    internal static unsafe void AllocateTempNode(std.ko* _This_arg)
     {
         *(std.jy**)((byte*)_This_arg + 4) = default(std.jy*);
         var _Head_node = (void*)@new(48u);
         *(void**)((byte*)_This_arg + 4) = _Head_node;
     }
 
-    internal static unsafe std.ko* cep(std.ko* _This_arg, std.ke* _Al_)
+    internal static unsafe std.ko* InitTempNode(std.ko* _This_arg, std.ke* _Al_)
     {
         *(std.ke**)_This_arg = _Al_;
         *(std.jy**)((byte*)_This_arg + 4) = default(std.jy*);
         return _This_arg;
     }
 
-    internal static unsafe void cer(std.jt* _This_arg, FtxString* _Arg_, FtxString* _Number_of_units)
+    internal static unsafe void OrphanStringRange(std.jt* _This_arg, FtxString* _Arg_, FtxString* _Number_of_units)
     {
     }
 
@@ -531,7 +531,7 @@ internal partial class Module1
     /// Picks a new capacity for a growing list of 16-byte elements. The rule is to grow by half the
     /// current capacity, but never below _Newsize and never above 268435455.
     /// </summary>
-    internal static unsafe uint ceu(std.jt* _This_arg, uint _Newsize)
+    internal static unsafe uint CalculateStringGrowth(std.jt* _This_arg, uint _Newsize)
     {
         var _Ptrdiff = (uint)((byte*)*(FtxString**)((byte*)_This_arg + 8) - (byte*)*(FtxString**)_This_arg >> 4);
         uint _Result;
@@ -559,19 +559,19 @@ internal partial class Module1
         return _Result;
     }
 
-    internal static unsafe uint cev(std.jt* _This_arg)
+    internal static unsafe uint StringVectorMaxSize(std.jt* _This_arg)
     {
         return 268435455u;
     }
 
-    internal static unsafe std.jz* cew(std.jz* _This_arg)
+    internal static unsafe std.jz* InitTreeValue(std.jz* _This_arg)
     {
         *(std.jy**)_This_arg = default(std.jy*);
         *(uint*)((byte*)_This_arg + 4) = 0u;
         return _This_arg;
     }
 
-    internal static unsafe uint cex(std.ke* _This_arg)
+    internal static unsafe uint NodeAllocatorMaxSize(std.ke* _This_arg)
     {
         return 89478485u;
     }
@@ -579,7 +579,7 @@ internal partial class Module1
     /// <summary>
     /// Allocates room for _Count 48-byte tree nodes.
     /// </summary>
-    internal static unsafe std.jy* cey(std.ke* _Al, uint _Count)
+    internal static unsafe std.jy* AllocateNodes(std.ke* _Al, uint _Count)
     {
         // 89478485 * 48 = 4294967280, which is the largest count whose byte size still fits in a
         // uint.
@@ -605,10 +605,10 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Identical to cdw. Any change to the large-block rule has to be made in cch, cdw, cez and cjs
+    /// Identical to DeallocateNodes. Any change to the large-block rule has to be made in DeallocateStrings, DeallocateNodes, DeallocateNodeArray and FreeMetaDataVector
     /// together.
     /// </summary>
-    internal static unsafe void cez(std.ke* _Al, std.jy* _Ptr, uint _Count)
+    internal static unsafe void DeallocateNodeArray(std.ke* _Al, std.jy* _Ptr, uint _Count)
     {
         var _Size = _Count * 48u;
         void* _Ptr2;
@@ -629,28 +629,28 @@ internal partial class Module1
         delete(ptr, _Size);
     }
 
-    internal static unsafe std.ke* cbc(std.ke* _Arg)
+    internal static unsafe std.ke* PassNodeAllocator(std.ke* _Arg)
     {
         return _Arg;
     }
 
-    internal static unsafe std.kt* cfa(std.kt* _This_arg, FtxString* _Tuple)
+    internal static unsafe std.kt* InitKeyReference(std.kt* _This_arg, FtxString* _Tuple)
     {
         *(FtxString**)_This_arg = _Tuple;
         return _This_arg;
     }
 
-    internal static unsafe FtxString* cfc(std.kk* _Tuple)
+    internal static unsafe FtxString* GetTupleKey(std.kk* _Tuple)
     {
         return *(FtxString**)_Tuple;
     }
 
-    internal static unsafe std.jy* cfd(std.jx* _This_arg, std.jw* _Val)
+    internal static unsafe std.jy* BuyNodeFromValue(std.jx* _This_arg, std.jw* _Val)
     {
         return cfs((std.ke*)_This_arg, *(std.jy**)_This_arg, _Val);
     }
 
-    internal static unsafe FtxString** cfe(FtxString** _Arg)
+    internal static unsafe FtxString** ForwardStringPointer(FtxString** _Arg)
     {
         return _Arg;
     }
@@ -659,18 +659,18 @@ internal partial class Module1
     /// Builds one 16-byte element at the cursor at byte 4 and moves the cursor forward. The start
     /// at byte 0 does not change.
     /// </summary>
-    internal static unsafe void cff(std.ku* _This_arg, FtxString* _Val)
+    internal static unsafe void ConstructBackoutString(std.ku* _This_arg, FtxString* _Val)
     {
         aqa(*(FtxString**)((byte*)_This_arg + 4), _Val);
         *(FtxString**)((byte*)_This_arg + 4) = (FtxString*)((byte*)*(FtxString**)((byte*)_This_arg + 4) + 16);
     }
 
-    internal static unsafe FtxString* cfg(FtxString* _Arg)
+    internal static unsafe FtxString* PassString(FtxString* _Arg)
     {
         return _Arg;
     }
 
-    internal static unsafe void cfh(std.ku* _This_arg, FtxString* _Val)
+    internal static unsafe void EmplaceBackoutString(std.ku* _This_arg, FtxString* _Val)
     {
         aqa(*(FtxString**)((byte*)_This_arg + 4), _Val);
         *(FtxString**)((byte*)_This_arg + 4) = (FtxString*)((byte*)*(FtxString**)((byte*)_This_arg + 4) + 16);
@@ -680,16 +680,16 @@ internal partial class Module1
     /// Frees every node reachable from _Rootnode. It recurses into the link at byte 8, then moves
     /// along the link at byte 0. Recursion depth therefore follows the chain of byte-8 links.
     /// </summary>
-    internal static unsafe void cfi(std.jz* _This_arg, std.ke* _Al, std.jy* _Rootnode)
+    internal static unsafe void EraseSubtree(std.jz* _This_arg, std.ke* _Al, std.jy* _Rootnode)
     {
         std.jy* _Oldnode;
-        // A nonzero byte 13 marks the node where the walk stops. The sentinel built by cdm has
+        // A nonzero byte 13 marks the node where the walk stops. The sentinel built by CreateHeadNode has
         // this byte set, so the sentinel is never freed here.
         if (*(sbyte*)((byte*)_Rootnode + 13) == 0)
         {
             do
             {
-                cfi(_This_arg, _Al, *(std.jy**)((byte*)_Rootnode + 8));
+                EraseSubtree(_This_arg, _Al, *(std.jy**)((byte*)_Rootnode + 8));
                 _Oldnode = _Rootnode;
                 _Rootnode = *(std.jy**)_Rootnode;
                 // The link at byte 0 is read before the node is freed. Reading it afterwards would
@@ -701,10 +701,10 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Returns the byte size for _Count nodes. It applies the same 89478485 ceiling as cey, so the
+    /// Returns the byte size for _Count nodes. It applies the same 89478485 ceiling as AllocateNodes, so the
     /// product cannot wrap.
     /// </summary>
-    internal static uint cfj(uint _Count)
+    internal static uint StringNodeArrayBytes(uint _Count)
     {
         if (_Count > 89478485u)
         {
@@ -716,7 +716,7 @@ internal partial class Module1
     /// <summary>
     /// Sets byte 0 to the current cursor and returns that cursor.
     /// </summary>
-    internal static unsafe FtxString* cfk(std.ku* _This_arg)
+    internal static unsafe FtxString* ReleaseStringBackout(std.ku* _This_arg)
     {
         *(uint*)_This_arg = *(uint*)((byte*)_This_arg + 4);
         return *(FtxString**)((byte*)_This_arg + 4);
@@ -725,7 +725,7 @@ internal partial class Module1
     /// <summary>
     /// The start and the cursor both begin at _Dest, which means nothing has been built yet.
     /// </summary>
-    internal static unsafe std.ku* cfm(std.ku* _This_arg, FtxString* _Dest, std.kd* _Al_)
+    internal static unsafe std.ku* InitStringBackout(std.ku* _This_arg, FtxString* _Dest, std.kd* _Al_)
     {
         *(FtxString**)_This_arg = _Dest;
         *(FtxString**)((byte*)_This_arg + 4) = _Dest;
@@ -733,12 +733,12 @@ internal partial class Module1
         return _This_arg;
     }
 
-    internal static unsafe uint cfn(std.kd* _This_arg)
+    internal static unsafe uint StringAllocatorMaxSize(std.kd* _This_arg)
     {
         return 268435455u;
     }
 
-    internal static unsafe std.kd* dsp(std.jt* _Left)
+    internal static unsafe std.kd* GetStringVectorAllocator(std.jt* _Left)
     {
         return (std.kd*)_Left;
     }
@@ -747,15 +747,15 @@ internal partial class Module1
     /// Capacity in elements, computed as the distance from the first slot to the end of storage,
     /// divided by 16.
     /// </summary>
-    internal static unsafe uint cfo(std.jt* _This_arg)
+    internal static unsafe uint StringVectorCapacity(std.jt* _This_arg)
     {
         return (uint)((byte*)*(FtxString**)((byte*)_This_arg + 8) - (byte*)*(FtxString**)_This_arg >> 4);
     }
 
     /// <summary>
-    /// Same allocation rules as ceh, but the count is passed by value.
+    /// Same allocation rules as AllocateStrings, but the count is passed by value.
     /// </summary>
-    internal static unsafe FtxString* cfp(std.kd* _Al, uint _Count)
+    internal static unsafe FtxString* AllocateStringArray(std.kd* _Al, uint _Count)
     {
         if (_Count > 268435455u)
         {
@@ -778,37 +778,37 @@ internal partial class Module1
         return (FtxString*)_Ptr;
     }
 
-    internal static unsafe std.kk* cfq(std.kk* _Arg)
+    internal static unsafe std.kk* MoveKeyTuple(std.kk* _Arg)
     {
         return _Arg;
     }
 
-    internal static unsafe std.jw* cfr(std.jw* _Arg)
+    internal static unsafe std.jw* ForwardMapValue(std.jw* _Arg)
     {
         return _Arg;
     }
 
-    internal static unsafe FtxString* cft(FtxString* _Arg)
+    internal static unsafe FtxString* MoveString(FtxString* _Arg)
     {
         return _Arg;
     }
 
-    internal static unsafe void cfu(std.kd* _This_arg, FtxString* _Ptr, FtxString* _Val)
+    internal static unsafe void StoreString(std.kd* _This_arg, FtxString* _Ptr, FtxString* _Val)
     {
         aqa(_Ptr, _Val);
     }
 
-    internal static unsafe FtxString* cfv(FtxString* _Arg)
+    internal static unsafe FtxString* ForwardStringArgument(FtxString* _Arg)
     {
         return _Arg;
     }
 
-    internal static unsafe void cfw(std.kd* _This_arg, FtxString* _Ptr, FtxString* _Val)
+    internal static unsafe void PlaceString(std.kd* _This_arg, FtxString* _Ptr, FtxString* _Val)
     {
         aqa(_Ptr, _Val);
     }
 
-    internal static unsafe std.kd* dss(std.kc* _Left)
+    internal static unsafe std.kd* GetStringAllocatorConst(std.kc* _Left)
     {
         return (std.kd*)_Left;
     }
@@ -822,7 +822,7 @@ internal partial class Module1
     /// Runs cpc first. The 48-byte block is freed only when bit 0 of _Flags is set. The pointer is
     /// returned in either case.
     /// </summary>
-    internal static unsafe void* cgb(MetaDataPage* _This_arg, uint _Flags)
+    internal static unsafe void* DeleteMetaDataPage(MetaDataPage* _This_arg, uint _Flags)
     {
         cpc(_This_arg);
         // The size given to delete must match this type's size. Each MetaData variant below passes
@@ -837,7 +837,7 @@ internal partial class Module1
     /// <summary>
     /// Copies the shared base part first, and then the optional flag stored at bytes 72 and 73.
     /// </summary>
-    internal static unsafe MetaDataBool* cge(MetaDataBool* _This_arg, MetaDataBool* _Right)
+    internal static unsafe MetaDataBool* CopyMetaDataBool(MetaDataBool* _This_arg, MetaDataBool* _Right)
     {
         bqp((MetaDataBase*)_This_arg, (MetaDataBase*)_Right);
         if (*((byte*)_Right + 72 + 1) != 0)
@@ -852,7 +852,7 @@ internal partial class Module1
         return _This_arg;
     }
 
-    internal static unsafe void* cgf(MetaDataBool* _This_arg, uint _Flags)
+    internal static unsafe void* DeleteMetaDataBool(MetaDataBool* _This_arg, uint _Flags)
     {
         cmp(_This_arg);
         if ((_Flags & 1u) != 0u)
@@ -862,7 +862,7 @@ internal partial class Module1
         return (void*)_This_arg;
     }
 
-    internal static unsafe void* cgj(MetaDataDateTime* _This_arg, uint _Flags)
+    internal static unsafe void* DeleteMetaDataDateTime(MetaDataDateTime* _This_arg, uint _Flags)
     {
         cmt(_This_arg);
         if ((_Flags & 1u) != 0u)
@@ -872,7 +872,7 @@ internal partial class Module1
         return (void*)_This_arg;
     }
 
-    internal static unsafe void* cgn(MetaDataDecimal* _This_arg, uint _Flags)
+    internal static unsafe void* DeleteMetaDataDecimal(MetaDataDecimal* _This_arg, uint _Flags)
     {
         cmx(_This_arg);
         if ((_Flags & 1u) != 0u)
@@ -882,7 +882,7 @@ internal partial class Module1
         return (void*)_This_arg;
     }
 
-    internal static unsafe void* cgr(MetaDataDouble* _This_arg, uint _Flags)
+    internal static unsafe void* DeleteMetaDataDouble(MetaDataDouble* _This_arg, uint _Flags)
     {
         cnb(_This_arg);
         if ((_Flags & 1u) != 0u)
@@ -892,7 +892,7 @@ internal partial class Module1
         return (void*)_This_arg;
     }
 
-    internal static unsafe void* cgv(MetaDataInt* _This_arg, uint _Flags)
+    internal static unsafe void* DeleteMetaDataInt(MetaDataInt* _This_arg, uint _Flags)
     {
         cnf(_This_arg);
         if ((_Flags & 1u) != 0u)
@@ -902,7 +902,7 @@ internal partial class Module1
         return (void*)_This_arg;
     }
 
-    internal static unsafe void* cgz(MetaDataShort* _This_arg, uint _Flags)
+    internal static unsafe void* DeleteMetaDataShort(MetaDataShort* _This_arg, uint _Flags)
     {
         cnj(_This_arg);
         if ((_Flags & 1u) != 0u)
@@ -912,7 +912,7 @@ internal partial class Module1
         return (void*)_This_arg;
     }
 
-    internal static unsafe void* chd(MetaDataString* _This_arg, uint _Flags)
+    internal static unsafe void* DeleteMetaDataString(MetaDataString* _This_arg, uint _Flags)
     {
         cnn(_This_arg);
         if ((_Flags & 1u) != 0u)
@@ -922,7 +922,7 @@ internal partial class Module1
         return (void*)_This_arg;
     }
 
-    internal static unsafe void* chh(MetaDataUInt* _This_arg, uint _Flags)
+    internal static unsafe void* DeleteMetaDataUInt(MetaDataUInt* _This_arg, uint _Flags)
     {
         cnr(_This_arg);
         if ((_Flags & 1u) != 0u)
@@ -932,7 +932,7 @@ internal partial class Module1
         return (void*)_This_arg;
     }
 
-    internal static unsafe void* chl(MetaDataUShort* _This_arg, uint _Flags)
+    internal static unsafe void* DeleteMetaDataUShort(MetaDataUShort* _This_arg, uint _Flags)
     {
         cnv(_This_arg);
         if ((_Flags & 1u) != 0u)
@@ -942,7 +942,7 @@ internal partial class Module1
         return (void*)_This_arg;
     }
 
-    internal static unsafe void* chp(MetaDataUrl* _This_arg, uint _Flags)
+    internal static unsafe void* DeleteMetaDataUrl(MetaDataUrl* _This_arg, uint _Flags)
     {
         cnz(_This_arg);
         if ((_Flags & 1u) != 0u)
@@ -952,21 +952,21 @@ internal partial class Module1
         return (void*)_This_arg;
     }
 
-    internal static unsafe MetaDataGroup* chs(MetaDataGroup* _This_arg, MetaDataGroup* _Right)
+    internal static unsafe MetaDataGroup* CopyMetaDataGroup(MetaDataGroup* _This_arg, MetaDataGroup* _Right)
     {
         var dest = (std.lf*)((byte*)_This_arg + 72);
         var _Left = (std.lf*)((byte*)_Right + 72);
         bqp((MetaDataBase*)_This_arg, (MetaDataBase*)_Right);
         // The group list is copied only when source and destination are different objects, for the
-        // same reason as in cjb.
+        // same reason as in AssignMetaDataVector.
         if ((((IntPtr)(void*)dest == (IntPtr)(void*)_Left) ? 1 : 0) == 0)
         {
-            cjj(dest, *(MetaDataBase***)_Left, (uint)((byte*)*(MetaDataBase***)((byte*)_Left + 4) - (byte*)*(MetaDataBase***)_Left >> 2));
+            AssignMetaDataRange(dest, *(MetaDataBase***)_Left, (uint)((byte*)*(MetaDataBase***)((byte*)_Left + 4) - (byte*)*(MetaDataBase***)_Left >> 2));
         }
         return _This_arg;
     }
 
-    internal static unsafe void* cht(MetaDataGroup* _This_arg, uint _Flags)
+    internal static unsafe void* DeleteMetaDataGroup(MetaDataGroup* _This_arg, uint _Flags)
     {
         cod(_This_arg);
         if ((_Flags & 1u) != 0u)
@@ -976,7 +976,7 @@ internal partial class Module1
         return (void*)_This_arg;
     }
 
-    internal static unsafe void* chx(MetaDataImage* _This_arg, uint _Flags)
+    internal static unsafe void* DeleteMetaDataImage(MetaDataImage* _This_arg, uint _Flags)
     {
         coy(_This_arg);
         if ((_Flags & 1u) != 0u)
@@ -989,13 +989,13 @@ internal partial class Module1
     /// <summary>
     /// A password is copied exactly like a plain string field.
     /// </summary>
-    internal static unsafe MetaDataPassword* cia(MetaDataPassword* _This_arg, MetaDataPassword* _Other)
+    internal static unsafe MetaDataPassword* CopyMetaDataPassword(MetaDataPassword* _This_arg, MetaDataPassword* _Other)
     {
         chc((MetaDataString*)_This_arg, (MetaDataString*)_Other);
         return _This_arg;
     }
 
-    internal static unsafe void* cib(MetaDataPassword* _This_arg, uint _Flags)
+    internal static unsafe void* DeleteMetaDataPassword(MetaDataPassword* _This_arg, uint _Flags)
     {
         cpi(_This_arg);
         if ((_Flags & 1u) != 0u)
@@ -1008,7 +1008,7 @@ internal partial class Module1
     /// <summary>
     /// Copies the page part at byte 4 and then the buttons part at byte 52.
     /// </summary>
-    internal static unsafe MetaXchange* cie(MetaXchange* _This_arg, MetaXchange* _Other)
+    internal static unsafe MetaXchange* CopyMetaXchange(MetaXchange* _This_arg, MetaXchange* _Other)
     {
         MetaDataButtons* dest;
         MetaDataButtons* _Right;
@@ -1024,7 +1024,7 @@ internal partial class Module1
         return _This_arg;
     }
 
-    internal static unsafe void* cif(MetaXchange* _This_arg, uint _Flags)
+    internal static unsafe void* DeleteMetaXchange(MetaXchange* _This_arg, uint _Flags)
     {
         crm(_This_arg);
         if ((_Flags & 1u) != 0u)
@@ -1038,7 +1038,7 @@ internal partial class Module1
     /// Copies an optional 2-byte value. The flag byte right after the value is 1 when the value is
     /// empty.
     /// </summary>
-    internal static unsafe kx* cih(kx* _This_arg, kx* that)
+    internal static unsafe kx* CopyOptionalUShort(kx* _This_arg, kx* that)
     {
         // When the source is empty, only the flag is set, and the destination's value bytes keep
         // whatever they held before.
@@ -1057,7 +1057,7 @@ internal partial class Module1
     /// <summary>
     /// Storing a value always clears the empty flag.
     /// </summary>
-    internal static unsafe kx* cii(kx* _This_arg, ushort value)
+    internal static unsafe kx* InitOptionalUShort(kx* _This_arg, ushort value)
     {
         *(ushort*)_This_arg = value;
         *(sbyte*)((byte*)_This_arg + 2) = 0;
@@ -1067,13 +1067,13 @@ internal partial class Module1
     /// <summary>
     /// Marks the value as empty. The value bytes are left as they were.
     /// </summary>
-    internal static unsafe kx* cii(kx* _This_arg, null_type* dummy)
+    internal static unsafe kx* InitOptionalUShort(kx* _This_arg, null_type* dummy)
     {
         *(sbyte*)((byte*)_This_arg + 2) = 1;
         return _This_arg;
     }
 
-    internal static unsafe ky* cij(ky* _This_arg, ky* that)
+    internal static unsafe ky* CopyOptionalUInt(ky* _This_arg, ky* that)
     {
         if (*((byte*)that + 4) != 0)
         {
@@ -1087,20 +1087,20 @@ internal partial class Module1
         return _This_arg;
     }
 
-    internal static unsafe ky* cik(ky* _This_arg, uint value)
+    internal static unsafe ky* InitOptionalUInt(ky* _This_arg, uint value)
     {
         *(uint*)_This_arg = value;
         *(sbyte*)((byte*)_This_arg + 4) = 0;
         return _This_arg;
     }
 
-    internal static unsafe ky* cik(ky* _This_arg, null_type* dummy)
+    internal static unsafe ky* InitOptionalUInt(ky* _This_arg, null_type* dummy)
     {
         *(sbyte*)((byte*)_This_arg + 4) = 1;
         return _This_arg;
     }
 
-    internal static unsafe kz* cil(kz* _This_arg, kz* that)
+    internal static unsafe kz* CopyOptionalShort(kz* _This_arg, kz* that)
     {
         if (*((byte*)that + 2) != 0)
         {
@@ -1114,20 +1114,20 @@ internal partial class Module1
         return _This_arg;
     }
 
-    internal static unsafe kz* cim(kz* _This_arg, short value)
+    internal static unsafe kz* InitOptionalShort(kz* _This_arg, short value)
     {
         *(short*)_This_arg = value;
         *(sbyte*)((byte*)_This_arg + 2) = 0;
         return _This_arg;
     }
 
-    internal static unsafe kz* cim(kz* _This_arg, null_type* dummy)
+    internal static unsafe kz* InitOptionalShort(kz* _This_arg, null_type* dummy)
     {
         *(sbyte*)((byte*)_This_arg + 2) = 1;
         return _This_arg;
     }
 
-    internal static unsafe la* cin(la* _This_arg, la* that)
+    internal static unsafe la* CopyOptionalInt(la* _This_arg, la* that)
     {
         if (*((byte*)that + 4) != 0)
         {
@@ -1141,20 +1141,20 @@ internal partial class Module1
         return _This_arg;
     }
 
-    internal static unsafe la* cio(la* _This_arg, int value)
+    internal static unsafe la* InitOptionalInt(la* _This_arg, int value)
     {
         *(int*)_This_arg = value;
         *(sbyte*)((byte*)_This_arg + 4) = 0;
         return _This_arg;
     }
 
-    internal static unsafe la* cio(la* _This_arg, null_type* dummy)
+    internal static unsafe la* InitOptionalInt(la* _This_arg, null_type* dummy)
     {
         *(sbyte*)((byte*)_This_arg + 4) = 1;
         return _This_arg;
     }
 
-    internal static unsafe lb* cip(lb* _This_arg, lb* that)
+    internal static unsafe lb* CopyOptionalDouble(lb* _This_arg, lb* that)
     {
         if (*((byte*)that + 8) != 0)
         {
@@ -1168,20 +1168,20 @@ internal partial class Module1
         return _This_arg;
     }
 
-    internal static unsafe lb* ciq(lb* _This_arg, double value)
+    internal static unsafe lb* InitOptionalDouble(lb* _This_arg, double value)
     {
         *(double*)_This_arg = value;
         *(sbyte*)((byte*)_This_arg + 8) = 0;
         return _This_arg;
     }
 
-    internal static unsafe lb* ciq(lb* _This_arg, null_type* dummy)
+    internal static unsafe lb* InitOptionalDouble(lb* _This_arg, null_type* dummy)
     {
         *(sbyte*)((byte*)_This_arg + 8) = 1;
         return _This_arg;
     }
 
-    internal static unsafe lc* cir(lc* _This_arg, lc* that)
+    internal static unsafe lc* CopyOptionalFloat(lc* _This_arg, lc* that)
     {
         if (*((byte*)that + 4) != 0)
         {
@@ -1195,14 +1195,14 @@ internal partial class Module1
         return _This_arg;
     }
 
-    internal static unsafe lc* cis(lc* _This_arg, float value)
+    internal static unsafe lc* InitOptionalFloat(lc* _This_arg, float value)
     {
         *(float*)_This_arg = value;
         *(sbyte*)((byte*)_This_arg + 4) = 0;
         return _This_arg;
     }
 
-    internal static unsafe lc* cis(lc* _This_arg, null_type* dummy)
+    internal static unsafe lc* InitOptionalFloat(lc* _This_arg, null_type* dummy)
     {
         *(sbyte*)((byte*)_This_arg + 4) = 1;
         return _This_arg;
@@ -1212,7 +1212,7 @@ internal partial class Module1
     /// Optional flag: the value is at byte 0 and the empty flag is at byte 1. The same pattern
     /// holds for 4- and 8-byte values, where the flag sits right after the value.
     /// </summary>
-    internal static unsafe ld* cit(ld* _This_arg, ld* that)
+    internal static unsafe ld* CopyOptionalBool(ld* _This_arg, ld* that)
     {
         if (*((byte*)that + 1) != 0)
         {
@@ -1226,20 +1226,20 @@ internal partial class Module1
         return _This_arg;
     }
 
-    internal static unsafe ld* ciu(ld* _This_arg, [MarshalAs(UnmanagedType.U1)] bool value)
+    internal static unsafe ld* InitOptionalBool(ld* _This_arg, [MarshalAs(UnmanagedType.U1)] bool value)
     {
         *(bool*)_This_arg = value;
         *(sbyte*)((byte*)_This_arg + 1) = 0;
         return _This_arg;
     }
 
-    internal static unsafe ld* ciu(ld* _This_arg, null_type* dummy)
+    internal static unsafe ld* InitOptionalBool(ld* _This_arg, null_type* dummy)
     {
         *(sbyte*)((byte*)_This_arg + 1) = 1;
         return _This_arg;
     }
 
-    internal static unsafe MetaDataBase** civ(le* _This_arg, int index)
+    internal static unsafe MetaDataBase** GetMetaDataItem(le* _This_arg, int index)
     {
         var _This_arg2 = *(std.lk**)((byte*)_This_arg + 4);
         // The index is cast to uint, so a negative index counts as very large and is rejected by
@@ -1251,7 +1251,7 @@ internal partial class Module1
         return (MetaDataBase**)((byte*)*(MetaDataBase***)_This_arg2 + index * 4);
     }
 
-    internal static unsafe void ciw(le* _This_arg, MetaDataBase** item)
+    internal static unsafe void AddMetaDataItem(le* _This_arg, MetaDataBase** item)
     {
         ckm(*(std.lf**)((byte*)_This_arg + 4), item);
     }
@@ -1259,13 +1259,13 @@ internal partial class Module1
     /// <summary>
     /// Returns the element count as an int, based on the same 4-byte element width.
     /// </summary>
-    internal static unsafe int cix(le* _This_arg)
+    internal static unsafe int GetMetaDataCount(le* _This_arg)
     {
         var _This_arg2 = *(std.lk**)((byte*)_This_arg + 4);
         return (int)((byte*)*(MetaDataBase***)((byte*)_This_arg2 + 4) - (byte*)*(MetaDataBase***)_This_arg2 >> 2);
     }
 
-    internal static unsafe void ciy(le* _This_arg)
+    internal static unsafe void ClearMetaDataItems(le* _This_arg)
     {
         var _This_arg2 = *(std.lk**)((byte*)_This_arg + 4);
         // Clearing only moves the end back to the start. Capacity and storage are kept.
@@ -1275,33 +1275,33 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe std.lf* cjb(std.lf* _This_arg, std.lf* _Right)
+    internal static unsafe std.lf* AssignMetaDataVector(std.lf* _This_arg, std.lf* _Right)
     {
-        // Copying a list onto itself is skipped. Without this, cjj would read from the same
+        // Copying a list onto itself is skipped. Without this, AssignMetaDataRange would read from the same
         // storage it is overwriting.
         if ((((IntPtr)(void*)_This_arg == (IntPtr)(void*)_Right) ? 1 : 0) != 0)
         {
             return _This_arg;
         }
         var _First = *(MetaDataBase***)_Right;
-        cjj(_This_arg, _First, (uint)((byte*)*(MetaDataBase***)((byte*)_Right + 4) - (byte*)*(MetaDataBase***)_Right >> 2));
+        AssignMetaDataRange(_This_arg, _First, (uint)((byte*)*(MetaDataBase***)((byte*)_Right + 4) - (byte*)*(MetaDataBase***)_Right >> 2));
         return _This_arg;
     }
 
-    internal static unsafe void cjc(std.lf* _This_arg, MetaDataBase** _Val)
+    internal static unsafe void EmplaceBackMetaData(std.lf* _This_arg, MetaDataBase** _Val)
     {
         cjl(_This_arg, _Val);
     }
 
-    internal static unsafe void cjd(std.lf* _This_arg)
+    internal static unsafe void DestroyMetaDataVector(std.lf* _This_arg)
     {
-        cjs(_This_arg);
+        FreeMetaDataVector(_This_arg);
     }
 
     /// <summary>
     /// All three pointers are nulled before cjn runs, so the copy always starts from an empty list.
     /// </summary>
-    internal static unsafe std.lf* cje(std.lf* _This_arg, std.lf* _Right)
+    internal static unsafe std.lf* InitMetaDataVector(std.lf* _This_arg, std.lf* _Right)
     {
         *(MetaDataBase***)_This_arg = default(MetaDataBase**);
         *(MetaDataBase***)((byte*)_This_arg + 4) = default(MetaDataBase**);
@@ -1310,7 +1310,7 @@ internal partial class Module1
         return _This_arg;
     }
 
-    internal static unsafe std.lf* cje(std.lf* _This_arg)
+    internal static unsafe std.lf* InitMetaDataVector(std.lf* _This_arg)
     {
         *(MetaDataBase***)_This_arg = default(MetaDataBase**);
         *(MetaDataBase***)((byte*)_This_arg + 4) = default(MetaDataBase**);
@@ -1318,12 +1318,12 @@ internal partial class Module1
         return _This_arg;
     }
 
-    internal static unsafe std.lf* cjh(std.lf* _Val)
+    internal static unsafe std.lf* MoveMetaDataVector(std.lf* _Val)
     {
         return _Val;
     }
 
-    internal static unsafe void cji(std.lg* _Left, std.lg* _Right)
+    internal static unsafe void PropagateMetaDataAllocator(std.lg* _Left, std.lg* _Right)
     {
     }
 
@@ -1331,7 +1331,7 @@ internal partial class Module1
     /// Replaces the list's contents with _Newsize pointers starting at _First. Each element is a
     /// 4-byte pointer, which is why counts come from byte differences shifted right by 2.
     /// </summary>
-    internal static unsafe void cjj(std.lf* _This_arg, MetaDataBase** _First, uint _Newsize)
+    internal static unsafe void AssignMetaDataRange(std.lf* _This_arg, MetaDataBase** _First, uint _Newsize)
     {
         // If the new contents exceed the capacity, cks provides new storage first, and then every
         // element is copied into it.
@@ -1364,12 +1364,12 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe MetaDataBase** cjk(MetaDataBase** _Arg)
+    internal static unsafe MetaDataBase** ForwardMetaDataPointer(MetaDataBase** _Arg)
     {
         return _Arg;
     }
 
-    internal static unsafe std.lh* cjm(std.lh* _This_arg, std._One_then_variadic_args_t __unnamed000, std.lg* _Val1)
+    internal static unsafe std.lh* InitMetaDataVectorPair(std.lh* _This_arg, std._One_then_variadic_args_t __unnamed000, std.lg* _Val1)
     {
         *(MetaDataBase***)_This_arg = default(MetaDataBase**);
         *(MetaDataBase***)((byte*)_This_arg + 4) = default(MetaDataBase**);
@@ -1377,7 +1377,7 @@ internal partial class Module1
         return _This_arg;
     }
 
-    internal static unsafe std.lh* cjo(std.lh* _This_arg, std._Zero_then_variadic_args_t _Unnamed_0)
+    internal static unsafe std.lh* InitMetaDataVectorPair(std.lh* _This_arg, std._Zero_then_variadic_args_t _Unnamed_0)
     {
         *(MetaDataBase***)_This_arg = default(MetaDataBase**);
         *(MetaDataBase***)((byte*)_This_arg + 4) = default(MetaDataBase**);
@@ -1385,17 +1385,17 @@ internal partial class Module1
         return _This_arg;
     }
 
-    internal static unsafe std.lg* cjq(std.lg* _This_arg, std.lg* _Al)
+    internal static unsafe std.lg* CopyMetaDataAllocator(std.lg* _This_arg, std.lg* _Al)
     {
         return _This_arg;
     }
 
-    internal static unsafe std.lg* cjr(std.lf* _Left)
+    internal static unsafe std.lg* GetMetaDataAllocator(std.lf* _Left)
     {
         return (std.lg*)_Left;
     }
 
-    internal static unsafe std.lg* dsx(std.lf* _Left)
+    internal static unsafe std.lg* GetMetaDataAllocatorConst(std.lf* _Left)
     {
         return (std.lg*)_Left;
     }
@@ -1404,7 +1404,7 @@ internal partial class Module1
     /// Releases the list's storage. The size given to delete comes from capacity, not from the
     /// element count.
     /// </summary>
-    internal static unsafe void cjs(std.lf* _This_arg)
+    internal static unsafe void FreeMetaDataVector(std.lf* _This_arg)
     {
         var _This_arg2 = (MetaDataBase***)((byte*)_This_arg + 4);
         if (*(MetaDataBase***)_This_arg != null)
@@ -1434,7 +1434,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe MetaDataBase** cjt(std.lf* _This_arg, uint _Pos)
+    internal static unsafe MetaDataBase** MetaDataAt(std.lf* _This_arg, uint _Pos)
     {
         // Any position at or beyond the current count goes to ckq, and the slot address is never
         // computed.
@@ -1445,12 +1445,12 @@ internal partial class Module1
         return (MetaDataBase**)((byte*)*(MetaDataBase***)_This_arg + _Pos * 4u);
     }
 
-    internal static unsafe uint cju(std.lf* _This_arg)
+    internal static unsafe uint MetaDataCount(std.lf* _This_arg)
     {
         return (uint)((byte*)*(MetaDataBase***)((byte*)_This_arg + 4) - (byte*)*(MetaDataBase***)_This_arg >> 2);
     }
 
-    internal static unsafe void cjv(std.lf* _This_arg)
+    internal static unsafe void ClearMetaDataVector(std.lf* _This_arg)
     {
         if (*(MetaDataBase***)_This_arg != *(MetaDataBase***)((byte*)_This_arg + 4))
         {
@@ -1458,23 +1458,23 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void dsw(std.lf* _This_arg, MetaDataBase** _Val)
+    internal static unsafe void PushBackMetaData(std.lf* _This_arg, MetaDataBase** _Val)
     {
         ckm(_This_arg, _Val);
     }
 
-    internal static unsafe std.lg* cjw(std.lg* _This_arg, std.lg* A_0)
+    internal static unsafe std.lg* InitMetaDataAllocatorFrom(std.lg* _This_arg, std.lg* A_0)
     {
         return _This_arg;
     }
 
-    internal static unsafe std.lj* cjx(std.lj* _This_arg, FtxString* _Right)
+    internal static unsafe std.lj* InitStringReference(std.lj* _This_arg, FtxString* _Right)
     {
         *(FtxString**)_This_arg = _Right;
         return _This_arg;
     }
 
-    internal static unsafe MetaDataBase*** cjz(MetaDataBase*** _Arg)
+    internal static unsafe MetaDataBase*** ForwardMetaDataIterator(MetaDataBase*** _Arg)
     {
         return _Arg;
     }
