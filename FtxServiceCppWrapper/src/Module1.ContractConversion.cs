@@ -18,8 +18,8 @@ internal unsafe partial class Module1
 		}
 		// The marshal_context owns the converted text and releases it on dispose, so the copy must
 		// happen inside this block.
-		using (msclr.interop.marshal_context ctx = new msclr.interop.marshal_context()) {
-			sbyte* src = ctx.dqk(source);
+		using (msclr.interop.marshal_context FreeVector = new msclr.interop.marshal_context()) {
+			sbyte* src = FreeVector.dqk(source);
 			// strcpy_s does not truncate. targetSize must include room for the terminator, so the
 			// source may hold at most targetSize - 1 characters.
 			strcpy_s(target, (uint)targetSize, src);

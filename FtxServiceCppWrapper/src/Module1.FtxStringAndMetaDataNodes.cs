@@ -106,7 +106,7 @@ internal partial class Module1
     /// cae is called only when a node is held at byte 4, and it gets the allocator stored at byte
     /// 0.
     /// </summary>
-    internal static unsafe void cby(std.kn* _This_arg)
+    internal static unsafe void FreeHeldNode(std.kn* _This_arg)
     {
         if (*(std.jy**)((byte*)_This_arg + 4) != null)
         {
@@ -114,7 +114,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void cbz(std.kn* _This_arg)
+    internal static unsafe void ClearHeldNode(std.kn* _This_arg)
     {
         *(uint*)((byte*)_This_arg + 4) = 0u;
     }
@@ -605,7 +605,7 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Identical to DeallocateNodes. Any change to the large-block rule has to be made in DeallocateStrings, DeallocateNodes, DeallocateNodeArray and FreeMetaDataVector
+    /// Identical to DeallocateNodes. Any change to the large-block rule has to be made in DeallocateStrings, DeallocateNodes, DeallocateNodeArray and the MetaDataBase FreeVector
     /// together.
     /// </summary>
     internal static unsafe void DeallocateNodeArray(std.ke* _Al, std.jy* _Ptr, uint _Count)
@@ -958,10 +958,10 @@ internal partial class Module1
         var _Left = (std.lf*)((byte*)_Right + 72);
         bqp((MetaDataBase*)_This_arg, (MetaDataBase*)_Right);
         // The group list is copied only when source and destination are different objects, for the
-        // same reason as in AssignMetaDataVector.
+        // same reason as in AssignVector.
         if ((((IntPtr)(void*)dest == (IntPtr)(void*)_Left) ? 1 : 0) == 0)
         {
-            AssignMetaDataRange(dest, *(MetaDataBase***)_Left, (uint)((byte*)*(MetaDataBase***)((byte*)_Left + 4) - (byte*)*(MetaDataBase***)_Left >> 2));
+            AssignRange(dest, *(MetaDataBase***)_Left, (uint)((byte*)*(MetaDataBase***)((byte*)_Left + 4) - (byte*)*(MetaDataBase***)_Left >> 2));
         }
         return _This_arg;
     }
@@ -1239,7 +1239,7 @@ internal partial class Module1
         return _This_arg;
     }
 
-    internal static unsafe MetaDataBase** GetMetaDataItem(le* _This_arg, int index)
+    internal static unsafe MetaDataBase** GetItem(le* _This_arg, int index)
     {
         var _This_arg2 = *(std.lk**)((byte*)_This_arg + 4);
         // The index is cast to uint, so a negative index counts as very large and is rejected by
@@ -1251,7 +1251,7 @@ internal partial class Module1
         return (MetaDataBase**)((byte*)*(MetaDataBase***)_This_arg2 + index * 4);
     }
 
-    internal static unsafe void AddMetaDataItem(le* _This_arg, MetaDataBase** item)
+    internal static unsafe void AddItem(le* _This_arg, MetaDataBase** item)
     {
         ckm(*(std.lf**)((byte*)_This_arg + 4), item);
     }
@@ -1259,13 +1259,13 @@ internal partial class Module1
     /// <summary>
     /// Returns the element count as an int, based on the same 4-byte element width.
     /// </summary>
-    internal static unsafe int GetMetaDataCount(le* _This_arg)
+    internal static unsafe int GetCount(le* _This_arg)
     {
         var _This_arg2 = *(std.lk**)((byte*)_This_arg + 4);
         return (int)((byte*)*(MetaDataBase***)((byte*)_This_arg2 + 4) - (byte*)*(MetaDataBase***)_This_arg2 >> 2);
     }
 
-    internal static unsafe void ClearMetaDataItems(le* _This_arg)
+    internal static unsafe void ClearItems(le* _This_arg)
     {
         var _This_arg2 = *(std.lk**)((byte*)_This_arg + 4);
         // Clearing only moves the end back to the start. Capacity and storage are kept.
@@ -1275,33 +1275,33 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe std.lf* AssignMetaDataVector(std.lf* _This_arg, std.lf* _Right)
+    internal static unsafe std.lf* AssignVector(std.lf* _This_arg, std.lf* _Right)
     {
-        // Copying a list onto itself is skipped. Without this, AssignMetaDataRange would read from the same
+        // Copying a list onto itself is skipped. Without this, AssignRange would read from the same
         // storage it is overwriting.
         if ((((IntPtr)(void*)_This_arg == (IntPtr)(void*)_Right) ? 1 : 0) != 0)
         {
             return _This_arg;
         }
         var _First = *(MetaDataBase***)_Right;
-        AssignMetaDataRange(_This_arg, _First, (uint)((byte*)*(MetaDataBase***)((byte*)_Right + 4) - (byte*)*(MetaDataBase***)_Right >> 2));
+        AssignRange(_This_arg, _First, (uint)((byte*)*(MetaDataBase***)((byte*)_Right + 4) - (byte*)*(MetaDataBase***)_Right >> 2));
         return _This_arg;
     }
 
-    internal static unsafe void EmplaceBackMetaData(std.lf* _This_arg, MetaDataBase** _Val)
+    internal static unsafe void EmplaceBack(std.lf* _This_arg, MetaDataBase** _Val)
     {
         cjl(_This_arg, _Val);
     }
 
-    internal static unsafe void DestroyMetaDataVector(std.lf* _This_arg)
+    internal static unsafe void DestroyVector(std.lf* _This_arg)
     {
-        FreeMetaDataVector(_This_arg);
+        FreeVector(_This_arg);
     }
 
     /// <summary>
     /// All three pointers are nulled before cjn runs, so the copy always starts from an empty list.
     /// </summary>
-    internal static unsafe std.lf* InitMetaDataVector(std.lf* _This_arg, std.lf* _Right)
+    internal static unsafe std.lf* InitVector(std.lf* _This_arg, std.lf* _Right)
     {
         *(MetaDataBase***)_This_arg = default(MetaDataBase**);
         *(MetaDataBase***)((byte*)_This_arg + 4) = default(MetaDataBase**);
@@ -1310,7 +1310,7 @@ internal partial class Module1
         return _This_arg;
     }
 
-    internal static unsafe std.lf* InitMetaDataVector(std.lf* _This_arg)
+    internal static unsafe std.lf* InitVector(std.lf* _This_arg)
     {
         *(MetaDataBase***)_This_arg = default(MetaDataBase**);
         *(MetaDataBase***)((byte*)_This_arg + 4) = default(MetaDataBase**);
@@ -1318,7 +1318,7 @@ internal partial class Module1
         return _This_arg;
     }
 
-    internal static unsafe std.lf* MoveMetaDataVector(std.lf* _Val)
+    internal static unsafe std.lf* MoveVector(std.lf* _Val)
     {
         return _Val;
     }
@@ -1331,7 +1331,7 @@ internal partial class Module1
     /// Replaces the list's contents with _Newsize pointers starting at _First. Each element is a
     /// 4-byte pointer, which is why counts come from byte differences shifted right by 2.
     /// </summary>
-    internal static unsafe void AssignMetaDataRange(std.lf* _This_arg, MetaDataBase** _First, uint _Newsize)
+    internal static unsafe void AssignRange(std.lf* _This_arg, MetaDataBase** _First, uint _Newsize)
     {
         // If the new contents exceed the capacity, cks provides new storage first, and then every
         // element is copied into it.
@@ -1369,7 +1369,7 @@ internal partial class Module1
         return _Arg;
     }
 
-    internal static unsafe std.lh* InitMetaDataVectorPair(std.lh* _This_arg, std._One_then_variadic_args_t __unnamed000, std.lg* _Val1)
+    internal static unsafe std.lh* InitVectorPair(std.lh* _This_arg, std._One_then_variadic_args_t __unnamed000, std.lg* _Val1)
     {
         *(MetaDataBase***)_This_arg = default(MetaDataBase**);
         *(MetaDataBase***)((byte*)_This_arg + 4) = default(MetaDataBase**);
@@ -1377,7 +1377,7 @@ internal partial class Module1
         return _This_arg;
     }
 
-    internal static unsafe std.lh* InitMetaDataVectorPair(std.lh* _This_arg, std._Zero_then_variadic_args_t _Unnamed_0)
+    internal static unsafe std.lh* InitVectorPair(std.lh* _This_arg, std._Zero_then_variadic_args_t _Unnamed_0)
     {
         *(MetaDataBase***)_This_arg = default(MetaDataBase**);
         *(MetaDataBase***)((byte*)_This_arg + 4) = default(MetaDataBase**);
@@ -1390,12 +1390,12 @@ internal partial class Module1
         return _This_arg;
     }
 
-    internal static unsafe std.lg* GetMetaDataAllocator(std.lf* _Left)
+    internal static unsafe std.lg* GetAllocator(std.lf* _Left)
     {
         return (std.lg*)_Left;
     }
 
-    internal static unsafe std.lg* GetMetaDataAllocatorConst(std.lf* _Left)
+    internal static unsafe std.lg* GetAllocatorConst(std.lf* _Left)
     {
         return (std.lg*)_Left;
     }
@@ -1404,7 +1404,7 @@ internal partial class Module1
     /// Releases the list's storage. The size given to delete comes from capacity, not from the
     /// element count.
     /// </summary>
-    internal static unsafe void FreeMetaDataVector(std.lf* _This_arg)
+    internal static unsafe void FreeVector(std.lf* _This_arg)
     {
         var _This_arg2 = (MetaDataBase***)((byte*)_This_arg + 4);
         if (*(MetaDataBase***)_This_arg != null)
@@ -1434,7 +1434,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe MetaDataBase** MetaDataAt(std.lf* _This_arg, uint _Pos)
+    internal static unsafe MetaDataBase** At(std.lf* _This_arg, uint _Pos)
     {
         // Any position at or beyond the current count goes to ckq, and the slot address is never
         // computed.
@@ -1445,12 +1445,12 @@ internal partial class Module1
         return (MetaDataBase**)((byte*)*(MetaDataBase***)_This_arg + _Pos * 4u);
     }
 
-    internal static unsafe uint MetaDataCount(std.lf* _This_arg)
+    internal static unsafe uint Size(std.lf* _This_arg)
     {
         return (uint)((byte*)*(MetaDataBase***)((byte*)_This_arg + 4) - (byte*)*(MetaDataBase***)_This_arg >> 2);
     }
 
-    internal static unsafe void ClearMetaDataVector(std.lf* _This_arg)
+    internal static unsafe void Clear(std.lf* _This_arg)
     {
         if (*(MetaDataBase***)_This_arg != *(MetaDataBase***)((byte*)_This_arg + 4))
         {
@@ -1458,7 +1458,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void PushBackMetaData(std.lf* _This_arg, MetaDataBase** _Val)
+    internal static unsafe void PushBack(std.lf* _This_arg, MetaDataBase** _Val)
     {
         ckm(_This_arg, _Val);
     }

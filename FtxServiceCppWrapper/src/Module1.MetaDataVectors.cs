@@ -70,13 +70,13 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// A zero word means nothing is held, so FreeMetaDataVector is called only for a set word.
+	/// A zero word means nothing is held, so FreeVector is called only for a set word.
 	/// </summary>
 	internal static unsafe void ReleaseIfSet(std.ll* c)
 	{
 		if (*(int*)c != 0)
 		{
-			Module1.FreeMetaDataVector(*(int*)c);
+			Module1.FreeVector(*(int*)c);
 			return;
 		}
 	}

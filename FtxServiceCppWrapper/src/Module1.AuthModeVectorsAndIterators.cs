@@ -3,15 +3,15 @@ using System.Runtime.InteropServices;
 
 internal unsafe partial class Module1
 {
-    internal static unsafe void cta(std.hn* c) {
-        ctx(c);
+    internal static unsafe void DestroyVector(std.hn* c) {
+        FreeVector(c);
     }
 
     /// <summary>
     /// Zeroed first, last and end give an empty vector with no buffer. The release paths rely on
     /// the null first pointer to skip freeing.
     /// </summary>
-    internal static unsafe std.hn* ctb(std.hn* c) {
+    internal static unsafe std.hn* InitVector(std.hn* c) {
         *(int*)(checked((nint)c + 0)) = 0;
         *(int*)(checked((nint)c + 4)) = 0;
         *(int*)(checked((nint)c + 8)) = 0;
@@ -20,43 +20,40 @@ internal unsafe partial class Module1
 
     internal static unsafe std.gu* ctc(std.gt* c, std.gu* k, Definitions.AuthMode.Values* _Keyval) {
         *(int*)(checked((nint)k + 0)) = cts(c, _Keyval);
-        var result = k;
-        return result;
+        return k;
     }
 
     /// <summary>
     /// The wrapper keeps its vector pointer at offset 4. Casting the int index to uint makes a
     /// negative index fail the same bound check.
     /// </summary>
-    internal static unsafe Definitions.AuthMode.Values* ctd(gw* c, int index) {
+    internal static unsafe Definitions.AuthMode.Values* GetItem(gw* c, int index) {
         var storage = (std.iq*)*(int*)(checked((nint)c + 4));
         if ((uint)((*(int*)((nint)storage + 4) - *(int*)((nint)storage + 0)) >> 2) <= (uint)index)
         {
             cul();
         }
 
-        var result = (Definitions.AuthMode.Values*)(index * 4 + *(int*)((nint)storage + 0));
-        return result;
+        return (Definitions.AuthMode.Values*)(index * 4 + *(int*)((nint)storage + 0));
     }
 
-    internal static unsafe void cte(gw* c, Definitions.AuthMode.Values* item) {
+    internal static unsafe void AddItem(gw* c, Definitions.AuthMode.Values* item) {
         cuh((std.hn*)*(int*)(checked((nint)c + 4)), item);
     }
 
     /// <summary>
     /// A byte span of 20 gives a count of 5. Elements are 4 bytes.
     /// </summary>
-    internal static unsafe int ctf(gw* c) {
+    internal static unsafe int GetCount(gw* c) {
         var storage = (std.iq*)*(int*)(checked((nint)c + 4));
-        var count = (*(int*)((nint)storage + 4) - *(int*)((nint)storage + 0)) >> 2;
-        return count;
+        return (*(int*)((nint)storage + 4) - *(int*)((nint)storage + 0)) >> 2;
     }
 
     /// <summary>
     /// Clearing only moves last back to first. The buffer and capacity stay for reuse and nothing
     /// is freed.
     /// </summary>
-    internal static unsafe void ctg(gw* c) {
+    internal static unsafe void ClearItems(gw* c) {
         var storage = (std.iq*)*(int*)(checked((nint)c + 4));
         if (*(int*)((nint)storage + 0) != *(int*)((nint)storage + 4))
         {
@@ -64,58 +61,51 @@ internal unsafe partial class Module1
         }
     }
 
-    internal static unsafe std.lu* cso(std.lu* c, Definitions.AuthMode.Values* A_0, std._Container_base0* A_1) {
+    internal static unsafe std.lu* InitIterator(std.lu* c, Definitions.AuthMode.Values* A_0, std._Container_base0* A_1) {
         *(int*)(checked((nint)c + 0)) = (int)A_0;
-        var result = c;
-        return result;
+        return c;
     }
 
-    internal static unsafe Definitions.AuthMode.Values* ctk(Definitions.AuthMode.Values* _Arg) {
-        var result = _Arg;
-        return result;
+    internal static unsafe Definitions.AuthMode.Values* PassAuthMode(Definitions.AuthMode.Values* _Arg) {
+        return _Arg;
     }
 
     /// <summary>
     /// Builds a pair with an AuthMode value at offset 0 and an FtxString at offset 4. The string is
     /// copied through aqa, not by raw bytes.
     /// </summary>
-    internal static unsafe std.gf* ctl(std.gf* c, Definitions.AuthMode.Values* _Val1, FtxString* _Val2) {
+    internal static unsafe std.gf* InitAuthModeTextPair(std.gf* c, Definitions.AuthMode.Values* _Val1, FtxString* _Val2) {
         *(int*)(checked((nint)c + 0)) = *(int*)(_Val1);
         aqa((FtxString*)((nint)c + 4), _Val2);
-        var result = c;
-        return result;
+        return c;
     }
 
-    internal static unsafe std.gf* ctm(std.gf* _Arg) {
-        var result = _Arg;
-        return result;
+    internal static unsafe std.gf* ForwardAuthModeTextPair(std.gf* _Arg) {
+        return _Arg;
     }
 
-    internal static unsafe std.gf* cto(std.gf* c, Definitions.AuthMode.Values* _Val1, FtxString* _Val2) {
+    internal static unsafe std.gf* ConstructAuthModeTextPair(std.gf* c, Definitions.AuthMode.Values* _Val1, FtxString* _Val2) {
         *(int*)(checked((nint)c + 0)) = *(int*)(_Val1);
         aqa((FtxString*)((nint)c + 4), _Val2);
-        var result = c;
-        return result;
+        return c;
     }
 
-    internal static unsafe std.iq* ctp(std.iq* _Val) {
-        var result = _Val;
-        return result;
+    internal static unsafe std.iq* MoveVectorValue(std.iq* _Val) {
+        return _Val;
     }
 
-    internal static unsafe std.hz* ctq(std.hz* c, std._Zero_then_variadic_args_t A_0) {
+    internal static unsafe std.hz* InitVectorPair(std.hz* c, std._Zero_then_variadic_args_t A_0) {
         *(int*)(checked((nint)c + 0)) = 0;
         *(int*)(checked((nint)c + 4)) = 0;
         *(int*)(checked((nint)c + 8)) = 0;
-        var result = c;
-        return result;
+        return c;
     }
 
     /// <summary>
     /// Iterator equality compares only the stored element addresses.
     /// </summary>
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool ctt(std.lv* c, std.lv* _Right) {
+    internal static unsafe bool Equal(std.lv* c, std.lv* _Right) {
         var equal = *(int*)(c) == *(int*)(_Right) ? (byte)1 : unchecked((byte)0);
         return equal != 0;
     }
@@ -124,33 +114,29 @@ internal unsafe partial class Module1
     /// Advancing adds 4 bytes, one element, with no bound check. Comparing against the end iterator
     /// is what stops a loop.
     /// </summary>
-    internal static unsafe std.lv* ctu(std.lv* c) {
+    internal static unsafe std.lv* Increment(std.lv* c) {
         *(int*)(c) += 4;
-        var result = c;
-        return result;
+        return c;
     }
 
-    internal static unsafe Definitions.AuthMode.Values* ctv(std.lv* c) {
-        var result = (Definitions.AuthMode.Values*)*(int*)(c);
-        return result;
+    internal static unsafe Definitions.AuthMode.Values* Dereference(std.lv* c) {
+        return (Definitions.AuthMode.Values*)*(int*)(c);
     }
 
-    internal static unsafe std.lv* csv(std.lv* c, Definitions.AuthMode.Values* _Parg, std._Container_base0* _Pvector) {
+    internal static unsafe std.lv* InitIterator(std.lv* c, Definitions.AuthMode.Values* _Parg, std._Container_base0* _Pvector) {
         *(int*)(c) = (int)_Parg;
-        var result = c;
-        return result;
+        return c;
     }
 
-    internal static unsafe std.hu* ctw(std.hn* c) {
-        var result = unchecked((std.hu*)c);
-        return result;
+    internal static unsafe std.hu* GetAllocator(std.hn* c) {
+        return unchecked((std.hu*)c);
     }
 
     /// <summary>
     /// Frees an AuthMode vector's buffer and zeroes first, last and end, the pointers at offsets 0,
     /// 4 and 8. A second call does nothing, because the first pointer is then null.
     /// </summary>
-    internal static unsafe void ctx(std.hn* c) {
+    internal static unsafe void FreeVector(std.hn* c) {
         void* block;
         uint size;
         uint original;
@@ -197,68 +183,62 @@ internal unsafe partial class Module1
     /// calls cul instead of yielding a pointer. For example, 12 bytes of storage give count 3, so
     /// positions 0..2 are valid.
     /// </summary>
-    internal static unsafe Definitions.AuthMode.Values* cty(std.hn* c, uint _Pos) {
+    internal static unsafe Definitions.AuthMode.Values* At(std.hn* c, uint _Pos) {
         if ((uint)((*(int*)((nint)c + 4) - *(int*)(c)) >> 2) <= _Pos)
         {
             cul();
         }
 
-        var result = (Definitions.AuthMode.Values*)((int)(_Pos * 4u) + *(int*)(c));
-        return result;
+        return (Definitions.AuthMode.Values*)((int)(_Pos * 4u) + *(int*)(c));
     }
 
-    internal static unsafe uint ctz(std.hn* c) {
-        var count = (uint)((*(int*)((nint)c + 4) - *(int*)(c)) >> 2);
-        return count;
+    internal static unsafe uint Size(std.hn* c) {
+        return (uint)((*(int*)((nint)c + 4) - *(int*)(c)) >> 2);
     }
 
-    internal static unsafe void cua(std.hn* c) {
+    internal static unsafe void Clear(std.hn* c) {
         if (*(int*)(c) != *(int*)((nint)c + 4))
         {
             *(int*)((nint)c + 4) = *(int*)(c);
         }
     }
 
-    internal static unsafe void cub(std.hn* c, Definitions.AuthMode.Values* _Val) {
+    internal static unsafe void PushBack(std.hn* c, Definitions.AuthMode.Values* _Val) {
         cuh(c, _Val);
     }
 
-    internal static unsafe std.lw* cuc(std.gu* c, std.lw* k) {
+    internal static unsafe std.lw* ConvertTreeIterator(std.gu* c, std.lw* k) {
         *(int*)(checked((nint)k + 0)) = *(int*)(c);
-        var result = k;
-        return result;
+        return k;
     }
 
-    internal static unsafe std.lw* cue(std.lw* c, std.gy* A_0, std.gz* A_1) {
+    internal static unsafe std.lw* InitIterator(std.lw* c, std.gy* A_0, std.gz* A_1) {
         *(int*)(checked((nint)c + 0)) = (int)A_0;
-        var result = c;
-        return result;
+        return c;
     }
 
-    internal static unsafe void cug(Definitions.AuthMode.Values* _First, Definitions.AuthMode.Values* _Last, std.hu* _Al) {
+    internal static unsafe void DestroyRange(Definitions.AuthMode.Values* _First, Definitions.AuthMode.Values* _Last, std.hu* _Al) {
     }
 
-    internal static unsafe std.hu* cui(std.hz* c) {
-        var result = unchecked((std.hu*)c);
-        return result;
+    internal static unsafe std.hu* GetAllocator(std.hz* c) {
+        return unchecked((std.hu*)c);
     }
 
-    internal static unsafe void cuj(std.lv* c, std.lv* _Right) {
+    internal static unsafe void CompatIterators(std.lv* c, std.lv* _Right) {
     }
 
-    internal static unsafe std.iq* cuk(std.iq* c) {
+    internal static unsafe std.iq* InitVectorValue(std.iq* c) {
         *(int*)(checked((nint)c + 0)) = 0;
         *(int*)(checked((nint)c + 4)) = 0;
         *(int*)(checked((nint)c + 8)) = 0;
-        var result = c;
-        return result;
+        return c;
     }
 
     /// <summary>
-    /// Frees _Count elements at _Ptr using the same large-block rule as ctx. _Count must be the
+    /// Frees _Count elements at _Ptr using the same large-block rule as the AuthMode FreeVector. _Count must be the
     /// count the block was allocated with, because the 4096-byte test depends on it.
     /// </summary>
-    internal static unsafe void cum(std.hu* c, Definitions.AuthMode.Values* _Ptr, uint _Count) {
+    internal static unsafe void DeallocateAuthModes(std.hu* c, Definitions.AuthMode.Values* _Ptr, uint _Count) {
         uint size;
         void* block;
         uint original;
@@ -281,38 +261,36 @@ internal unsafe partial class Module1
         delete(block, size);
     }
 
-    internal static unsafe std.hu* cun(std.hu* c) {
-        var result = c;
-        return result;
+    internal static unsafe std.hu* InitAuthModeAllocator(std.hu* c) {
+        return c;
     }
 
     /// <summary>
     /// Exchanges exactly one byte.
     /// </summary>
-    internal static unsafe void cus(sbyte* _Left, sbyte* _Right) {
+    internal static unsafe void SwapByte(sbyte* _Left, sbyte* _Right) {
         var saved = *(_Left);
         *(_Left) = *(_Right);
         *(_Right) = saved;
     }
 
-    internal static unsafe Definitions.AuthMode.Values* cut(std.gf* _Val) {
-        var result = unchecked((Definitions.AuthMode.Values*)_Val);
-        return result;
+    internal static unsafe Definitions.AuthMode.Values* GetSourceKey(std.gf* _Val) {
+        return unchecked((Definitions.AuthMode.Values*)_Val);
     }
 
     /// <summary>
     /// Copies such a pair into the storage at _Ptr. The string part again goes through aqa.
     /// </summary>
-    internal static unsafe void cuu(std.he* __unnamed000, std.gk* _Ptr, std.gf* c) {
+    internal static unsafe void ConstructMapValueFromSource(std.he* __unnamed000, std.gk* _Ptr, std.gf* c) {
         *(int*)(checked((nint)_Ptr + 0)) = *(int*)(checked((nint)c + 0));
         aqa((FtxString*)((nint)_Ptr + 4), (FtxString*)((nint)c + 4));
     }
 
-    internal static unsafe void cuv(Definitions.AuthMode.Values* _Obj, Definitions.AuthMode.Values* c) {
+    internal static unsafe void ConstructAuthMode(Definitions.AuthMode.Values* _Obj, Definitions.AuthMode.Values* c) {
         *(int*)(_Obj) = *(int*)(c);
     }
 
-    internal static unsafe Definitions.AuthMode.Values* cuw(std.hu* _Al, uint* _Count) {
+    internal static unsafe Definitions.AuthMode.Values* AllocateAuthModes(std.hu* _Al, uint* _Count) {
         uint size;
         void* block;
         uint count;
@@ -342,27 +320,23 @@ internal unsafe partial class Module1
             block = (void*)(@new(size));
         }
 
-        var result = unchecked((Definitions.AuthMode.Values*)block);
-        return result;
+        return unchecked((Definitions.AuthMode.Values*)block);
     }
 
-    internal static unsafe Definitions.AuthMode.Values* cux(Definitions.AuthMode.Values* _Ptr) {
-        var result = _Ptr;
-        return result;
+    internal static unsafe Definitions.AuthMode.Values* UnfancyAuthMode(Definitions.AuthMode.Values* _Ptr) {
+        return _Ptr;
     }
 
-    internal static unsafe void cuy(std.hu* __unnamed000, Definitions.AuthMode.Values* _Ptr, Definitions.AuthMode.Values* c) {
+    internal static unsafe void StoreAuthMode(std.hu* __unnamed000, Definitions.AuthMode.Values* _Ptr, Definitions.AuthMode.Values* c) {
         *(int*)(_Ptr) = *(int*)(c);
     }
 
-    internal static unsafe Definitions.AuthMode.Values* cva(Definitions.AuthMode.Values** _It) {
-        var result = (Definitions.AuthMode.Values*)*(int*)(_It);
-        return result;
+    internal static unsafe Definitions.AuthMode.Values* ReadAuthModeIterator(Definitions.AuthMode.Values** _It) {
+        return (Definitions.AuthMode.Values*)*(int*)(_It);
     }
 
-    internal static unsafe sbyte* cvb(sbyte* _Arg) {
-        var result = _Arg;
-        return result;
+    internal static unsafe sbyte* ForwardChars(sbyte* _Arg) {
+        return _Arg;
     }
 
     /// <summary>
@@ -370,7 +344,7 @@ internal unsafe partial class Module1
     /// offset 8 is an element count, not an end pointer, which is why it is shifted by 2 to get
     /// bytes.
     /// </summary>
-    internal static unsafe void cvc(std.hn._Reallocation_guard2* c) {
+    internal static unsafe void DestroyReallocationGuard(std.hn._Reallocation_guard2* c) {
         void* block;
         uint size;
         uint original;
@@ -396,7 +370,7 @@ internal unsafe partial class Module1
         }
     }
 
-    internal static unsafe void cvd(std.hn* c, Definitions.AuthMode.Values* A_0, Definitions.AuthMode.Values* A_1) {
+    internal static unsafe void OrphanRange(std.hn* c, Definitions.AuthMode.Values* A_0, Definitions.AuthMode.Values* A_1) {
     }
 
     /// <summary>
@@ -404,7 +378,7 @@ internal unsafe partial class Module1
     /// first, last and end are set to _Newvec, _Newvec + _Newsize * 4 and _Newvec + _Newcapacity *
     /// 4. For example, 3 elements with capacity 6 at 0x2000 give last 0x200C and end 0x2018.
     /// </summary>
-    internal static unsafe void cvf(std.hn* c, Definitions.AuthMode.Values* _Newvec, uint _Newsize, uint _Newcapacity) {
+    internal static unsafe void ChangeArray(std.hn* c, Definitions.AuthMode.Values* _Newvec, uint _Newsize, uint _Newcapacity) {
         void* block;
         uint size;
         uint original;
@@ -440,7 +414,7 @@ internal unsafe partial class Module1
     /// above 1073741823. Capacity 10 with _Newsize 12 gives 15; capacity 10 with _Newsize 20 gives
     /// 20; capacity 0 gives _Newsize.
     /// </summary>
-    internal static unsafe uint cvg(std.hn* c, uint _Newsize) {
+    internal static unsafe uint CalculateGrowth(std.hn* c, uint _Newsize) {
         uint capacity;
         uint grown;
         uint newCapacity;
@@ -464,78 +438,68 @@ internal unsafe partial class Module1
             }
         }
 
-        var result = newCapacity;
-        return result;
+        return newCapacity;
     }
 
     /// <summary>
     /// This is the maximum element count, the same limit the allocation paths enforce.
     /// </summary>
-    internal static unsafe uint cvh(std.hn* c) {
-        var result = 1073741823u;
-        return result;
+    internal static unsafe uint MaxSize(std.hn* c) {
+        return 1073741823u;
     }
 
-    internal static unsafe std.gk* cvi(std.gk* c, std.gf* _Right) {
+    internal static unsafe std.gk* InitMapValueFromSource(std.gk* c, std.gf* _Right) {
         *(int*)(checked((nint)c + 0)) = *(int*)(_Right);
         aqa((FtxString*)((nint)c + 4), (FtxString*)((nint)_Right + 4));
-        var result = c;
-        return result;
+        return c;
     }
 
-    internal static unsafe Definitions.AuthMode.Values* cvj(Definitions.AuthMode.Values* _Val) {
-        var result = _Val;
-        return result;
+    internal static unsafe Definitions.AuthMode.Values* MoveAuthMode(Definitions.AuthMode.Values* _Val) {
+        return _Val;
     }
 
-    internal static unsafe Definitions.AuthMode.Values* cvk(Definitions.AuthMode.Values* _Arg) {
-        var result = unchecked((Definitions.AuthMode.Values*)_Arg);
-        return result;
+    internal static unsafe Definitions.AuthMode.Values* ForwardAuthModeValue(Definitions.AuthMode.Values* _Arg) {
+        return unchecked((Definitions.AuthMode.Values*)_Arg);
     }
 
     /// <summary>
     /// Commits the range by moving the start up to the current position, and returns that position.
     /// </summary>
-    internal static unsafe Definitions.AuthMode.Values* cvn(std.ic* c) {
+    internal static unsafe Definitions.AuthMode.Values* ReleaseBackout(std.ic* c) {
         *(int*)(c) = *(int*)((nint)c + 4);
-        var result = (Definitions.AuthMode.Values*)*(int*)((nint)c + 4);
-        return result;
+        return (Definitions.AuthMode.Values*)*(int*)((nint)c + 4);
     }
 
-    internal static unsafe void cvo(std.ic* c) {
+    internal static unsafe void DestroyBackout(std.ic* c) {
     }
 
     /// <summary>
     /// Starts a construction range. The start and the current position both point at _Dest, and the
     /// allocator pointer is kept at offset 8.
     /// </summary>
-    internal static unsafe std.ic* cvp(std.ic* c, Definitions.AuthMode.Values* _Dest, std.hu* _Al_) {
+    internal static unsafe std.ic* InitBackout(std.ic* c, Definitions.AuthMode.Values* _Dest, std.hu* _Al_) {
         *(int*)(c) = (int)_Dest;
         *(int*)((nint)c + 4) = (int)_Dest;
         *(int*)((nint)c + 8) = (int)_Al_;
-        var result = c;
-        return result;
+        return c;
     }
 
-    internal static unsafe uint cvq(std.hu* A_0) {
-        var result = 1073741823u;
-        return result;
+    internal static unsafe uint AllocatorMaxSize(std.hu* A_0) {
+        return 1073741823u;
     }
 
-    internal static unsafe std.hu* dsz(std.hn* c) {
-        var result = (std.hu*)c;
-        return result;
+    internal static unsafe std.hu* GetAllocatorConst(std.hn* c) {
+        return (std.hu*)c;
     }
 
     /// <summary>
     /// This is the capacity in elements, (end - first) &gt;&gt; 2, not the live count.
     /// </summary>
-    internal static unsafe uint cvr(std.hn* c) {
-        var result = (uint)((*(int*)((nint)c + 8) - (*(int*)(c))) >> 2);
-        return result;
+    internal static unsafe uint Capacity(std.hn* c) {
+        return (uint)((*(int*)((nint)c + 8) - (*(int*)(c))) >> 2);
     }
 
-    internal static unsafe Definitions.AuthMode.Values* cvs(std.hu* c, uint _Count) {
+    internal static unsafe Definitions.AuthMode.Values* AllocateAuthModeArray(std.hu* c, uint _Count) {
         void* block;
         uint size;
         if (_Count > 1073741823)
@@ -557,30 +521,26 @@ internal unsafe partial class Module1
             block = (void*)(@new(size));
         }
 
-        var result = unchecked((Definitions.AuthMode.Values*)block);
-        return result;
+        return unchecked((Definitions.AuthMode.Values*)block);
     }
 
-    internal static unsafe Definitions.AuthMode.Values* cvu(Definitions.AuthMode.Values** _Val) {
-        var result = (Definitions.AuthMode.Values*)*(int*)(_Val);
-        return result;
+    internal static unsafe Definitions.AuthMode.Values* ReadAuthModePointer(Definitions.AuthMode.Values** _Val) {
+        return (Definitions.AuthMode.Values*)*(int*)(_Val);
     }
 
-    internal static unsafe void cvv(std.hu* __unnamed000, Definitions.AuthMode.Values* _Ptr, Definitions.AuthMode.Values* c) {
+    internal static unsafe void PlaceAuthMode(std.hu* __unnamed000, Definitions.AuthMode.Values* _Ptr, Definitions.AuthMode.Values* c) {
         *(int*)(_Ptr) = *(int*)(c);
     }
 
-    internal static unsafe std.hu* dta(std.hz* c) {
-        var result = (std.hu*)c;
-        return result;
+    internal static unsafe std.hu* GetAllocatorConst(std.hz* c) {
+        return (std.hu*)c;
     }
 
-    internal static unsafe void cvw(Definitions.AuthMode.Values** _Val, int* _Off) {
+    internal static unsafe void SeekAuthModeIterator(Definitions.AuthMode.Values** _Val, int* _Off) {
     }
 
-    internal static unsafe Definitions.AuthMode.Values** cvx(Definitions.AuthMode.Values** _Arg) {
-        var result = _Arg;
-        return result;
+    internal static unsafe Definitions.AuthMode.Values** ForwardAuthModeIterator(Definitions.AuthMode.Values** _Arg) {
+        return _Arg;
     }
 
     /// <summary>
@@ -632,8 +592,7 @@ internal unsafe partial class Module1
     /// Returns the result of _localtime64_s; zero means _Tm was filled.
     /// </summary>
     internal static unsafe int localtime_s(tm* _Tm, long* _Time) {
-        var result = _localtime64_s(_Tm, _Time);
-        return result;
+        return _localtime64_s(_Tm, _Time);
     }
 
     /// <summary>
@@ -641,7 +600,7 @@ internal unsafe partial class Module1
     /// empty string gives length 0 without reading past its terminator. _Ptr must not be null,
     /// because it is read at once.
     /// </summary>
-    internal static unsafe std.dc* cww(std.dc* c, sbyte* _Ptr) {
+    internal static unsafe std.dc* AssignCString(std.dc* c, sbyte* _Ptr) {
         sbyte* end;
         int length;
         std.dc* result;
@@ -656,14 +615,14 @@ internal unsafe partial class Module1
         }
 
         length = unchecked((int)(end - (sbyte*)_Ptr));
-        result = cxa(c, _Ptr, cwy((uint)length));
+        result = cxa(c, _Ptr, ConvertLength((uint)length));
         return result;
     }
 
     /// <summary>
-    /// Same length scan as cww, forwarded to cxa.
+    /// Same length scan as AssignCString, forwarded to cxa.
     /// </summary>
-    internal static unsafe std.dc* cwx(std.dc* c, sbyte* _Ptr) {
+    internal static unsafe std.dc* AssignFromCString(std.dc* c, sbyte* _Ptr) {
         sbyte* end;
         int length;
         std.dc* result;
@@ -678,29 +637,27 @@ internal unsafe partial class Module1
         }
 
         length = unchecked((int)(end - (sbyte*)_Ptr));
-        result = unchecked(cxa(c, _Ptr, cwy((uint)length)));
+        result = unchecked(cxa(c, _Ptr, ConvertLength((uint)length)));
         return result;
     }
 
-    internal static uint cwy(uint _Len) {
-        var result = _Len;
-        return result;
+    internal static uint ConvertLength(uint _Len) {
+        return _Len;
     }
 
     /// <summary>
     /// memmove allows source and destination to overlap. _Count is a byte count.
     /// </summary>
-    internal static unsafe void cxc(sbyte* _First1, sbyte* _First2, uint _Count) {
+    internal static unsafe void MoveCharBytes(sbyte* _First1, sbyte* _First2, uint _Count) {
         memmove((void*)((sbyte*)_First1), (void*)((sbyte*)_First2), (((uint)(_Count))));
     }
 
     /// <summary>
-    /// Same as cxc, but returns the destination for chaining.
+    /// Same as MoveCharBytes, but returns the destination for chaining.
     /// </summary>
-    internal static unsafe sbyte* cxe(sbyte* _First1, sbyte* _First2, uint _Count) {
+    internal static unsafe sbyte* MoveChars(sbyte* _First1, sbyte* _First2, uint _Count) {
         memmove((void*)((sbyte*)_First1), (void*)((sbyte*)_First2), (((uint)(_Count))));
-        var result = _First1;
-        return result;
+        return _First1;
     }
 
     internal static unsafe void* @new(uint __unnamed000, void* _Where, ax.__clr_placement_new_t __unnamed002) {
@@ -718,22 +675,19 @@ internal unsafe partial class Module1
     /// <summary>
     /// A default iterator holds a null address.
     /// </summary>
-    internal static unsafe std.mf* cxl(std.mf* c) {
+    internal static unsafe std.mf* InitIterator(std.mf* c) {
         *(int*)(checked((nint)c + 0)) = 0;
-        var result = c;
-        return result;
+        return c;
     }
 
-    internal static unsafe std.mg* cxm(std.mg* c) {
+    internal static unsafe std.mg* InitIterator(std.mg* c) {
         *(int*)(checked((nint)c + 0)) = 0;
-        var result = c;
-        return result;
+        return c;
     }
 
-    internal static unsafe std.mh* cxn(std.mh* c) {
+    internal static unsafe std.mh* InitIterator(std.mh* c) {
         *(int*)(checked((nint)c + 0)) = 0;
-        var result = c;
-        return result;
+        return c;
     }
 
     /// <summary>
@@ -741,191 +695,168 @@ internal unsafe partial class Module1
     /// this against the end iterator.
     /// </summary>
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool cxo(std.mi* c, std.mi* _Right) {
+    internal static unsafe bool NotEqual(std.mi* c, std.mi* _Right) {
         var differs = *(int*)(c) == *(int*)(_Right) ? unchecked((byte)0) : (byte)1;
         return differs != 0;
     }
 
-    internal static unsafe std.mi* cxp(std.mi* c) {
+    internal static unsafe std.mi* InitIterator(std.mi* c) {
         *(int*)(checked((nint)c + 0)) = 0;
-        var result = c;
-        return result;
+        return c;
     }
 
-    internal static unsafe std.mh* cxq(std.mh* c) {
+    internal static unsafe std.mh* Increment(std.mh* c) {
         *(int*)(c) += 4;
-        var result = c;
-        return result;
+        return c;
     }
 
-    internal static unsafe FileInformation** cxr(std.mh* c) {
-        var result = (FileInformation**)*(int*)(c);
-        return result;
+    internal static unsafe FileInformation** Dereference(std.mh* c) {
+        return (FileInformation**)*(int*)(c);
     }
 
-    internal static unsafe uint cxs(std.mj* c) {
-        var result = (uint)((*(int*)((nint)c + 4) - (*(int*)(c))) >> 2);
-        return result;
+    internal static unsafe uint Size(std.mj* c) {
+        return (uint)((*(int*)((nint)c + 4) - (*(int*)(c))) >> 2);
     }
 
     /// <summary>
     /// The end iterator takes last, one past the final element, so an empty vector gives equal
     /// begin and end.
     /// </summary>
-    internal static unsafe std.mh* cxt(std.mj* c, std.mh* k) {
+    internal static unsafe std.mh* End(std.mj* c, std.mh* k) {
         *(int*)(k) = *(int*)((nint)c + 4);
-        var result = k;
-        return result;
+        return k;
     }
 
-    internal static unsafe std.mh* cxu(std.mj* c, std.mh* k) {
+    internal static unsafe std.mh* Begin(std.mj* c, std.mh* k) {
         *(int*)(k) = *(int*)(c);
-        var result = k;
-        return result;
+        return k;
     }
 
-    internal static unsafe void cxv(std.mj* c) {
-        dae(c);
+    internal static unsafe void DestroyVector(std.mj* c) {
+        FreeVector(c);
     }
 
-    internal static unsafe std.mj* cxw(std.mj* c) {
+    internal static unsafe std.mj* InitVector(std.mj* c) {
         *(int*)(checked((nint)c + 0)) = 0;
         *(int*)(checked((nint)c + 4)) = 0;
         *(int*)(checked((nint)c + 8)) = 0;
-        var result = c;
-        return result;
+        return c;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool cxx(std.mk* c, std.mk* _Right) {
+    internal static unsafe bool NotEqual(std.mk* c, std.mk* _Right) {
         var differs = *(int*)(c) == *(int*)(_Right) ? unchecked((byte)0) : (byte)1;
         return differs != 0;
     }
 
-    internal static unsafe std.mk* cxy(std.mk* c) {
+    internal static unsafe std.mk* InitIterator(std.mk* c) {
         *(int*)(checked((nint)c + 0)) = 0;
-        var result = c;
-        return result;
+        return c;
     }
 
-    internal static unsafe std.mg* cxz(std.mg* c) {
+    internal static unsafe std.mg* Increment(std.mg* c) {
         *(int*)(c) += 4;
-        var result = c;
-        return result;
+        return c;
     }
 
-    internal static unsafe Session** cya(std.mg* c) {
-        var result = (Session**)*(int*)(c);
-        return result;
+    internal static unsafe Session** Dereference(std.mg* c) {
+        return (Session**)*(int*)(c);
     }
 
-    internal static unsafe uint cyb(std.ml* c) {
-        var result = (uint)((*(int*)((nint)c + 4) - (*(int*)(c))) >> 2);
-        return result;
+    internal static unsafe uint Size(std.ml* c) {
+        return (uint)((*(int*)((nint)c + 4) - (*(int*)(c))) >> 2);
     }
 
-    internal static unsafe std.mg* cyc(std.ml* c, std.mg* k) {
+    internal static unsafe std.mg* End(std.ml* c, std.mg* k) {
         *(int*)(k) = *(int*)((nint)c + 4);
-        var result = k;
-        return result;
+        return k;
     }
 
-    internal static unsafe std.mg* cyd(std.ml* c, std.mg* k) {
+    internal static unsafe std.mg* Begin(std.ml* c, std.mg* k) {
         *(int*)(k) = *(int*)(c);
-        var result = k;
-        return result;
+        return k;
     }
 
-    internal static unsafe void cye(std.ml* c) {
-        dam(c);
+    internal static unsafe void DestroyVector(std.ml* c) {
+        FreeVector(c);
     }
 
-    internal static unsafe std.ml* cyf(std.ml* c) {
+    internal static unsafe std.ml* InitVector(std.ml* c) {
         *(int*)(checked((nint)c + 0)) = 0;
         *(int*)(checked((nint)c + 4)) = 0;
         *(int*)(checked((nint)c + 8)) = 0;
-        var result = c;
-        return result;
+        return c;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool cyg(std.mm* c, std.mm* _Right) {
+    internal static unsafe bool NotEqual(std.mm* c, std.mm* _Right) {
         var differs = *(int*)(c) == *(int*)(_Right) ? unchecked((byte)0) : (byte)1;
         return differs != 0;
     }
 
-    internal static unsafe std.mm* cyh(std.mm* c) {
+    internal static unsafe std.mm* InitIterator(std.mm* c) {
         *(int*)(checked((nint)c + 0)) = 0;
-        var result = c;
-        return result;
+        return c;
     }
 
-    internal static unsafe std.mf* cyi(std.mf* c) {
+    internal static unsafe std.mf* Increment(std.mf* c) {
         *(int*)(c) += 4;
-        var result = c;
-        return result;
+        return c;
     }
 
-    internal static unsafe MetaDataPage** cyj(std.mf* c) {
-        var result = (MetaDataPage**)*(int*)(c);
-        return result;
+    internal static unsafe MetaDataPage** Dereference(std.mf* c) {
+        return (MetaDataPage**)*(int*)(c);
     }
 
-    internal static unsafe uint cyk(std.mn* c) {
-        var result = (uint)((*(int*)((nint)c + 4) - (*(int*)(c))) >> 2);
-        return result;
+    internal static unsafe uint Size(std.mn* c) {
+        return (uint)((*(int*)((nint)c + 4) - (*(int*)(c))) >> 2);
     }
 
-    internal static unsafe std.mf* cyl(std.mn* c, std.mf* k) {
+    internal static unsafe std.mf* End(std.mn* c, std.mf* k) {
         *(int*)(k) = *(int*)((nint)c + 4);
-        var result = k;
-        return result;
+        return k;
     }
 
-    internal static unsafe std.mf* cym(std.mn* c, std.mf* k) {
+    internal static unsafe std.mf* Begin(std.mn* c, std.mf* k) {
         *(int*)(k) = *(int*)(c);
-        var result = k;
-        return result;
+        return k;
     }
 
-    internal static unsafe void cyn(std.mn* c) {
-        dau(c);
+    internal static unsafe void DestroyVector(std.mn* c) {
+        FreeVector(c);
     }
 
-    internal static unsafe std.mn* cyo(std.mn* c) {
+    internal static unsafe std.mn* InitVector(std.mn* c) {
         *(int*)(checked((nint)c + 0)) = 0;
         *(int*)(checked((nint)c + 4)) = 0;
         *(int*)(checked((nint)c + 8)) = 0;
-        var result = c;
-        return result;
+        return c;
     }
 
     /// <summary>
     /// GUID elements are 16 bytes, so the count uses &gt;&gt; 4 and the address is index * 16. The
     /// other vectors here hold 4-byte elements.
     /// </summary>
-    internal static unsafe _GUID* cyp(mo* c, int index) {
+    internal static unsafe _GUID* GetItem(mo* c, int index) {
         var storage = (std.fg*)*(int*)(checked((nint)c + 4));
         if ((uint)((*(int*)((nint)storage + 4) - *(int*)((nint)storage + 0)) >> 4) <= (uint)index)
         {
             dca();
         }
 
-        var result = (_GUID*)(index * 16 + *(int*)((nint)storage + 0));
-        return result;
+        return (_GUID*)(index * 16 + *(int*)((nint)storage + 0));
     }
 
-    internal static unsafe void cyq(mo* c, _GUID* item) {
+    internal static unsafe void AddItem(mo* c, _GUID* item) {
         dbh((std.fc*)*(int*)(checked((nint)c + 4)), item);
     }
 
-    internal static unsafe int cyr(mo* c) {
+    internal static unsafe int GetCount(mo* c) {
         var storage = (std.fg*)*(int*)(checked((nint)c + 4));
-        var count = (*(int*)((nint)storage + 4) - *(int*)((nint)storage + 0)) >> 4;
-        return count;
+        return (*(int*)((nint)storage + 4) - *(int*)((nint)storage + 0)) >> 4;
     }
 
-    internal static unsafe void cys(mo* c) {
+    internal static unsafe void ClearItems(mo* c) {
         var storage = (std.fg*)*(int*)(checked((nint)c + 4));
         if (*(int*)((nint)storage + 0) != *(int*)((nint)storage + 4))
         {
@@ -933,28 +864,26 @@ internal unsafe partial class Module1
         }
     }
 
-    internal static unsafe FileInformation** cyv(me* c, int index) {
+    internal static unsafe FileInformation** GetItem(me* c, int index) {
         var storage = (std.mp*)*(int*)(checked((nint)c + 4));
         if ((uint)((*(int*)((nint)storage + 4) - *(int*)((nint)storage + 0)) >> 2) <= (uint)index)
         {
             dbl();
         }
 
-        var result = (FileInformation**)(index * 4 + *(int*)((nint)storage + 0));
-        return result;
+        return (FileInformation**)(index * 4 + *(int*)((nint)storage + 0));
     }
 
-    internal static unsafe void cyw(me* c, FileInformation** item) {
+    internal static unsafe void AddItem(me* c, FileInformation** item) {
         dbc((std.mj*)*(int*)(checked((nint)c + 4)), item);
     }
 
-    internal static unsafe int cyx(me* c) {
+    internal static unsafe int GetCount(me* c) {
         var storage = (std.mp*)*(int*)(checked((nint)c + 4));
-        var count = (*(int*)((nint)storage + 4) - *(int*)((nint)storage + 0)) >> 2;
-        return count;
+        return (*(int*)((nint)storage + 4) - *(int*)((nint)storage + 0)) >> 2;
     }
 
-    internal static unsafe void cyy(me* c) {
+    internal static unsafe void ClearItems(me* c) {
         var storage = (std.mp*)*(int*)(checked((nint)c + 4));
         if (*(int*)((nint)storage + 0) != *(int*)((nint)storage + 4))
         {
@@ -962,28 +891,26 @@ internal unsafe partial class Module1
         }
     }
 
-    internal static unsafe Session** czb(md* c, int index) {
+    internal static unsafe Session** GetItem(md* c, int index) {
         var storage = (std.ms*)*(int*)(checked((nint)c + 4));
         if ((uint)((*(int*)((nint)storage + 4) - *(int*)((nint)storage + 0)) >> 2) <= (uint)index)
         {
             dbr();
         }
 
-        var result = (Session**)(index * 4 + *(int*)((nint)storage + 0));
-        return result;
+        return (Session**)(index * 4 + *(int*)((nint)storage + 0));
     }
 
-    internal static unsafe void czc(md* c, Session** item) {
+    internal static unsafe void AddItem(md* c, Session** item) {
         dbe((std.ml*)*(int*)(checked((nint)c + 4)), item);
     }
 
-    internal static unsafe int czd(md* c) {
+    internal static unsafe int GetCount(md* c) {
         var storage = (std.ms*)*(int*)(checked((nint)c + 4));
-        var count = (*(int*)((nint)storage + 4) - *(int*)((nint)storage + 0)) >> 2;
-        return count;
+        return (*(int*)((nint)storage + 4) - *(int*)((nint)storage + 0)) >> 2;
     }
 
-    internal static unsafe void cze(md* c) {
+    internal static unsafe void ClearItems(md* c) {
         var storage = (std.ms*)*(int*)(checked((nint)c + 4));
         if (*(int*)((nint)storage + 0) != *(int*)((nint)storage + 4))
         {
@@ -991,28 +918,26 @@ internal unsafe partial class Module1
         }
     }
 
-    internal static unsafe MetaDataPage** czh(mc* c, int index) {
+    internal static unsafe MetaDataPage** GetItem(mc* c, int index) {
         var storage = (std.mv*)*(int*)(checked((nint)c + 4));
         if ((uint)((*(int*)((nint)storage + 4) - *(int*)((nint)storage + 0)) >> 2) <= (uint)index)
         {
             dbx();
         }
 
-        var result = (MetaDataPage**)(index * 4 + *(int*)((nint)storage + 0));
-        return result;
+        return (MetaDataPage**)(index * 4 + *(int*)((nint)storage + 0));
     }
 
-    internal static unsafe void czi(mc* c, MetaDataPage** item) {
+    internal static unsafe void AddItem(mc* c, MetaDataPage** item) {
         dbg((std.mn*)*(int*)(checked((nint)c + 4)), item);
     }
 
-    internal static unsafe int czj(mc* c) {
+    internal static unsafe int GetCount(mc* c) {
         var storage = (std.mv*)*(int*)(checked((nint)c + 4));
-        var count = (*(int*)((nint)storage + 4) - *(int*)((nint)storage + 0)) >> 2;
-        return count;
+        return (*(int*)((nint)storage + 4) - *(int*)((nint)storage + 0)) >> 2;
     }
 
-    internal static unsafe void czk(mc* c) {
+    internal static unsafe void ClearItems(mc* c) {
         var storage = (std.mv*)*(int*)(checked((nint)c + 4));
         if (*(int*)((nint)storage + 0) != *(int*)((nint)storage + 4))
         {
@@ -1020,96 +945,83 @@ internal unsafe partial class Module1
         }
     }
 
-    internal static unsafe std.mh* cxn(std.mh* c, FileInformation** A_0, std._Container_base0* A_1) {
+    internal static unsafe std.mh* InitIterator(std.mh* c, FileInformation** A_0, std._Container_base0* A_1) {
         *(int*)(checked((nint)c + 0)) = (int)A_0;
-        var result = c;
-        return result;
+        return c;
     }
 
-    internal static unsafe std.mg* cxm(std.mg* c, Session** A_0, std._Container_base0* A_1) {
+    internal static unsafe std.mg* InitIterator(std.mg* c, Session** A_0, std._Container_base0* A_1) {
         *(int*)(checked((nint)c + 0)) = (int)A_0;
-        var result = c;
-        return result;
+        return c;
     }
 
-    internal static unsafe std.mf* cxl(std.mf* c, MetaDataPage** A_0, std._Container_base0* A_1) {
+    internal static unsafe std.mf* InitIterator(std.mf* c, MetaDataPage** A_0, std._Container_base0* A_1) {
         *(int*)(checked((nint)c + 0)) = (int)A_0;
-        var result = c;
-        return result;
+        return c;
     }
 
-    internal static unsafe std.mp* czr(std.mp* _Val) {
-        var result = _Val;
-        return result;
+    internal static unsafe std.mp* MoveVectorValue(std.mp* _Val) {
+        return _Val;
     }
 
-    internal static unsafe std.mq* czs(std.mq* c, std._Zero_then_variadic_args_t A_0) {
+    internal static unsafe std.mq* InitVectorPair(std.mq* c, std._Zero_then_variadic_args_t A_0) {
         *(int*)(checked((nint)c + 0)) = 0;
         *(int*)(checked((nint)c + 4)) = 0;
         *(int*)(checked((nint)c + 8)) = 0;
-        var result = c;
-        return result;
+        return c;
     }
 
-    internal static unsafe std.ms* czu(std.ms* _Val) {
-        var result = _Val;
-        return result;
+    internal static unsafe std.ms* MoveVectorValue(std.ms* _Val) {
+        return _Val;
     }
 
-    internal static unsafe std.mt* czv(std.mt* c, std._Zero_then_variadic_args_t A_0) {
+    internal static unsafe std.mt* InitVectorPair(std.mt* c, std._Zero_then_variadic_args_t A_0) {
         *(int*)(checked((nint)c + 0)) = 0;
         *(int*)(checked((nint)c + 4)) = 0;
         *(int*)(checked((nint)c + 8)) = 0;
-        var result = c;
-        return result;
+        return c;
     }
 
-    internal static unsafe std.mv* czx(std.mv* _Val) {
-        var result = _Val;
-        return result;
+    internal static unsafe std.mv* MoveVectorValue(std.mv* _Val) {
+        return _Val;
     }
 
-    internal static unsafe std.mw* czy(std.mw* c, std._Zero_then_variadic_args_t A_0) {
+    internal static unsafe std.mw* InitVectorPair(std.mw* c, std._Zero_then_variadic_args_t A_0) {
         *(int*)(checked((nint)c + 0)) = 0;
         *(int*)(checked((nint)c + 4)) = 0;
         *(int*)(checked((nint)c + 8)) = 0;
-        var result = c;
-        return result;
+        return c;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool daa(std.mi* c, std.mi* _Right) {
+    internal static unsafe bool Equal(std.mi* c, std.mi* _Right) {
         var equal = *(int*)(c) == *(int*)(_Right) ? (byte)1 : unchecked((byte)0);
         return equal != 0;
     }
 
-    internal static unsafe std.mi* dab(std.mi* c) {
+    internal static unsafe std.mi* Increment(std.mi* c) {
         *(int*)(c) += 4;
-        var result = c;
-        return result;
+        return c;
     }
 
-    internal static unsafe FileInformation** dac(std.mi* c) {
-        var result = (FileInformation**)*(int*)(c);
-        return result;
+    internal static unsafe FileInformation** Dereference(std.mi* c) {
+        return (FileInformation**)*(int*)(c);
     }
 
-    internal static unsafe std.mi* cxp(std.mi* c, FileInformation** _Parg, std._Container_base0* _Pvector) {
+    internal static unsafe std.mi* InitIterator(std.mi* c, FileInformation** _Parg, std._Container_base0* _Pvector) {
         *(int*)(c) = (int)_Parg;
-        var result = c;
-        return result;
+        return c;
     }
 
-    internal static unsafe std.mr* dad(std.mj* c) {
-        var result = unchecked((std.mr*)c);
-        return result;
+    internal static unsafe std.mr* GetAllocator(std.mj* c) {
+        return unchecked((std.mr*)c);
     }
 
     /// <summary>
-    /// Frees the file-entry vector with the same size and back-pointer rules as ctx, then zeroes
+    /// Frees the file-entry vector with the same size and back-pointer rules as the AuthMode FreeVector, then zeroes
     /// all three pointers.
     /// </summary>
-    internal static unsafe void dae(std.mj* c) {
+    internal static unsafe void FreeVector(std.mj* c) {
         void* block;
         uint original;
         uint size;
@@ -1143,59 +1055,54 @@ internal unsafe partial class Module1
     /// <summary>
     /// The bound check calls dbl for a position at or past the count.
     /// </summary>
-    internal static unsafe FileInformation** daf(std.mj* c, uint _Pos) {
+    internal static unsafe FileInformation** At(std.mj* c, uint _Pos) {
         if ((uint)((*(int*)((nint)c + 4) - *(int*)(c)) >> 2) <= _Pos)
         {
             dbl();
         }
 
-        var result = (FileInformation**)((int)(_Pos * 4u) + *(int*)(c));
-        return result;
+        return (FileInformation**)((int)(_Pos * 4u) + *(int*)(c));
     }
 
-    internal static unsafe void dag(std.mj* c) {
+    internal static unsafe void Clear(std.mj* c) {
         if (*(int*)(c) != *(int*)((nint)c + 4))
         {
             *(int*)((nint)c + 4) = *(int*)(c);
         }
     }
 
-    internal static unsafe void dah(std.mj* c, FileInformation** _Val) {
+    internal static unsafe void PushBack(std.mj* c, FileInformation** _Val) {
         dbc(c, _Val);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool dai(std.mk* c, std.mk* _Right) {
+    internal static unsafe bool Equal(std.mk* c, std.mk* _Right) {
         var equal = *(int*)(c) == *(int*)(_Right) ? (byte)1 : unchecked((byte)0);
         return equal != 0;
     }
 
-    internal static unsafe std.mk* daj(std.mk* c) {
+    internal static unsafe std.mk* Increment(std.mk* c) {
         *(int*)(c) += 4;
-        var result = c;
-        return result;
+        return c;
     }
 
-    internal static unsafe Session** dak(std.mk* c) {
-        var result = (Session**)*(int*)(c);
-        return result;
+    internal static unsafe Session** Dereference(std.mk* c) {
+        return (Session**)*(int*)(c);
     }
 
-    internal static unsafe std.mk* cxy(std.mk* c, Session** _Parg, std._Container_base0* _Pvector) {
+    internal static unsafe std.mk* InitIterator(std.mk* c, Session** _Parg, std._Container_base0* _Pvector) {
         *(int*)(c) = (int)_Parg;
-        var result = c;
-        return result;
+        return c;
     }
 
-    internal static unsafe std.mu* dal(std.ml* c) {
-        var result = unchecked((std.mu*)c);
-        return result;
+    internal static unsafe std.mu* GetAllocator(std.ml* c) {
+        return unchecked((std.mu*)c);
     }
 
     /// <summary>
-    /// Session vector release, using the same rules as ctx.
+    /// Session vector release, using the same rules as the AuthMode FreeVector.
     /// </summary>
-    internal static unsafe void dam(std.ml* c) {
+    internal static unsafe void FreeVector(std.ml* c) {
         void* block;
         uint original;
         uint size;
@@ -1225,59 +1132,54 @@ internal unsafe partial class Module1
         }
     }
 
-    internal static unsafe Session** dan(std.ml* c, uint _Pos) {
+    internal static unsafe Session** At(std.ml* c, uint _Pos) {
         if ((uint)((*(int*)((nint)c + 4) - *(int*)(c)) >> 2) <= _Pos)
         {
             dbr();
         }
 
-        var result = (Session**)((int)(_Pos * 4u) + *(int*)(c));
-        return result;
+        return (Session**)((int)(_Pos * 4u) + *(int*)(c));
     }
 
-    internal static unsafe void dao(std.ml* c) {
+    internal static unsafe void Clear(std.ml* c) {
         if (*(int*)(c) != *(int*)((nint)c + 4))
         {
             *(int*)((nint)c + 4) = *(int*)(c);
         }
     }
 
-    internal static unsafe void dap(std.ml* c, Session** _Val) {
+    internal static unsafe void PushBack(std.ml* c, Session** _Val) {
         dbe(c, _Val);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool daq(std.mm* c, std.mm* _Right) {
+    internal static unsafe bool Equal(std.mm* c, std.mm* _Right) {
         var equal = *(int*)(c) == *(int*)(_Right) ? (byte)1 : unchecked((byte)0);
         return equal != 0;
     }
 
-    internal static unsafe std.mm* dar(std.mm* c) {
+    internal static unsafe std.mm* Increment(std.mm* c) {
         *(int*)(c) += 4;
-        var result = c;
-        return result;
+        return c;
     }
 
-    internal static unsafe MetaDataPage** das(std.mm* c) {
-        var result = (MetaDataPage**)*(int*)(c);
-        return result;
+    internal static unsafe MetaDataPage** Dereference(std.mm* c) {
+        return (MetaDataPage**)*(int*)(c);
     }
 
-    internal static unsafe std.mm* cyh(std.mm* c, MetaDataPage** _Parg, std._Container_base0* _Pvector) {
+    internal static unsafe std.mm* InitIterator(std.mm* c, MetaDataPage** _Parg, std._Container_base0* _Pvector) {
         *(int*)(c) = (int)_Parg;
-        var result = c;
-        return result;
+        return c;
     }
 
-    internal static unsafe std.my* dat(std.mn* c) {
-        var result = unchecked((std.my*)c);
-        return result;
+    internal static unsafe std.my* GetAllocator(std.mn* c) {
+        return unchecked((std.my*)c);
     }
 
     /// <summary>
-    /// Metadata-page vector release, using the same rules as ctx.
+    /// Metadata-page vector release, using the same rules as the AuthMode FreeVector.
     /// </summary>
-    internal static unsafe void dau(std.mn* c) {
+    internal static unsafe void FreeVector(std.mn* c) {
         void* block;
         uint original;
         uint size;
@@ -1307,37 +1209,35 @@ internal unsafe partial class Module1
         }
     }
 
-    internal static unsafe MetaDataPage** dav(std.mn* c, uint _Pos) {
+    internal static unsafe MetaDataPage** At(std.mn* c, uint _Pos) {
         if ((uint)((*(int*)((nint)c + 4) - *(int*)(c)) >> 2) <= _Pos)
         {
             dbx();
         }
 
-        var result = (MetaDataPage**)((int)(_Pos * 4u) + *(int*)(c));
-        return result;
+        return (MetaDataPage**)((int)(_Pos * 4u) + *(int*)(c));
     }
 
-    internal static unsafe void daw(std.mn* c) {
+    internal static unsafe void Clear(std.mn* c) {
         if (*(int*)(c) != *(int*)((nint)c + 4))
         {
             *(int*)((nint)c + 4) = *(int*)(c);
         }
     }
 
-    internal static unsafe void dax(std.mn* c, MetaDataPage** _Val) {
+    internal static unsafe void PushBack(std.mn* c, MetaDataPage** _Val) {
         dbg(c, _Val);
     }
 
     /// <summary>
     /// This is checked GUID access: a 64-byte span gives count 4, and _Pos 4 or more calls dca.
     /// </summary>
-    internal static unsafe _GUID* day(std.fc* c, uint _Pos) {
+    internal static unsafe _GUID* At(std.fc* c, uint _Pos) {
         if ((uint)((*(int*)((nint)c + 4) - *(int*)(c)) >> 4) <= _Pos)
         {
             dca();
         }
 
-        var result = (_GUID*)((int)(_Pos * 16u) + *(int*)(c));
-        return result;
+        return (_GUID*)((int)(_Pos * 16u) + *(int*)(c));
     }
 }

@@ -6,7 +6,7 @@ internal unsafe partial class Module1
 	/// Elements here are 16-byte GUIDs, hence &gt;&gt; 4 rather than &gt;&gt; 2. For example, a
 	/// first at offset 0 and a last at offset 4 that are 48 bytes apart give 3.
 	/// </summary>
-	internal static uint daz(std.fc* c)
+	internal static uint Size(std.fc* c)
 	{
 		return *(uint*)((byte*)c + 4) - *(uint*)c >> 4;
 	}
@@ -15,7 +15,7 @@ internal unsafe partial class Module1
 	/// Empties the list by moving last back to first. The storage and its capacity stay, so later
 	/// appends reuse it.
 	/// </summary>
-	internal static void dba(std.fc* c)
+	internal static void Clear(std.fc* c)
 	{
 		if (*(uint*)c != *(uint*)((byte*)c + 4))
 		{
@@ -23,36 +23,36 @@ internal unsafe partial class Module1
 		}
 	}
 
-	internal static void drr(std.fc* c, _GUID* _Val)
+	internal static void PushBack(std.fc* c, _GUID* _Val)
 	{
 		dbh(c, _Val);
 	}
 
-	internal static void dbb(FileInformation** _First, FileInformation** _Last, std.mr* _Al)
+	internal static void DestroyRange(FileInformation** _First, FileInformation** _Last, std.mr* _Al)
 	{
 	}
 
-	internal static void dbd(Session** _First, Session** _Last, std.mu* _Al)
+	internal static void DestroyRange(Session** _First, Session** _Last, std.mu* _Al)
 	{
 	}
 
-	internal static void dbf(MetaDataPage** _First, MetaDataPage** _Last, std.my* _Al)
+	internal static void DestroyRange(MetaDataPage** _First, MetaDataPage** _Last, std.my* _Al)
 	{
 	}
 
-	internal static std.mr* dbi(std.mq* c)
+	internal static std.mr* GetAllocator(std.mq* c)
 	{
 		return (std.mr*)c;
 	}
 
-	internal static void dbj(std.mi* c, std.mi* _Right)
+	internal static void CompatIterators(std.mi* c, std.mi* _Right)
 	{
 	}
 
 	/// <summary>
 	/// Produces an empty list with no storage: first, last and end are all zero.
 	/// </summary>
-	internal static std.mp* dbk(std.mp* c)
+	internal static std.mp* InitVectorValue(std.mp* c)
 	{
 		*(uint*)c = 0;
 		*(uint*)((byte*)c + 4) = 0;
@@ -60,11 +60,11 @@ internal unsafe partial class Module1
 		return c;
 	}
 
-	internal static void dbm(std.mr* c, FileInformation** _Ptr, uint _Count)
+	internal static void DeallocatePointers(std.mr* c, FileInformation** _Ptr, uint _Count)
 	{
 		uint byteCount = _Count << 2;
 		void* block = _Ptr;
-		// Blocks of 0x1000 bytes or more are taken from auj by dco, dcu, dda, dew, dez and dfc.
+		// Blocks of 0x1000 bytes or more are taken from auj by the AllocatePointersByRef and AllocatePointers overloads.
 		// Freeing must use the same threshold, or a block goes down the wrong release path.
 		if (0x1000 <= byteCount)
 		{
@@ -89,21 +89,21 @@ internal unsafe partial class Module1
 		delete(block, byteCount);
 	}
 
-	internal static std.mr* dbn(std.mr* c)
+	internal static std.mr* GetAllocatorSelf(std.mr* c)
 	{
 		return c;
 	}
 
-	internal static std.mu* dbo(std.mt* c)
+	internal static std.mu* GetAllocator(std.mt* c)
 	{
 		return (std.mu*)c;
 	}
 
-	internal static void dbp(std.mk* c, std.mk* _Right)
+	internal static void CompatIterators(std.mk* c, std.mk* _Right)
 	{
 	}
 
-	internal static std.ms* dbq(std.ms* c)
+	internal static std.ms* InitVectorValue(std.ms* c)
 	{
 		*(uint*)c = 0;
 		*(uint*)((byte*)c + 4) = 0;
@@ -112,9 +112,9 @@ internal unsafe partial class Module1
 	}
 
 	/// <summary>
-	/// Same large-block release rule as dbm.
+	/// Same large-block release rule as the FileInformation DeallocatePointers.
 	/// </summary>
-	internal static void dbs(std.mu* c, Session** _Ptr, uint _Count)
+	internal static void DeallocatePointers(std.mu* c, Session** _Ptr, uint _Count)
 	{
 		uint byteCount = _Count << 2;
 		void* block = _Ptr;
@@ -134,21 +134,21 @@ internal unsafe partial class Module1
 		delete(block, byteCount);
 	}
 
-	internal static std.mu* dbt(std.mu* c)
+	internal static std.mu* GetAllocatorSelf(std.mu* c)
 	{
 		return c;
 	}
 
-	internal static std.my* dbu(std.mw* c)
+	internal static std.my* GetAllocator(std.mw* c)
 	{
 		return (std.my*)c;
 	}
 
-	internal static void dbv(std.mm* c, std.mm* _Right)
+	internal static void CompatIterators(std.mm* c, std.mm* _Right)
 	{
 	}
 
-	internal static std.mv* dbw(std.mv* c)
+	internal static std.mv* InitVectorValue(std.mv* c)
 	{
 		*(uint*)c = 0;
 		*(uint*)((byte*)c + 4) = 0;
@@ -157,9 +157,9 @@ internal unsafe partial class Module1
 	}
 
 	/// <summary>
-	/// Same large-block release rule as dbm.
+	/// Same large-block release rule as the FileInformation DeallocatePointers.
 	/// </summary>
-	internal static void dby(std.my* c, MetaDataPage** _Ptr, uint _Count)
+	internal static void DeallocatePointers(std.my* c, MetaDataPage** _Ptr, uint _Count)
 	{
 		uint byteCount = _Count << 2;
 		void* block = _Ptr;
@@ -179,32 +179,32 @@ internal unsafe partial class Module1
 		delete(block, byteCount);
 	}
 
-	internal static std.my* dbz(std.my* c)
+	internal static std.my* GetAllocatorSelf(std.my* c)
 	{
 		return c;
 	}
 
-	internal static FileInformation** dcb(FileInformation** _Arg)
+	internal static FileInformation** ForwardPointer(FileInformation** _Arg)
 	{
 		return _Arg;
 	}
 
-	internal static Session** dce(Session** _Arg)
+	internal static Session** ForwardPointer(Session** _Arg)
 	{
 		return _Arg;
 	}
 
-	internal static MetaDataPage** dch(MetaDataPage** _Arg)
+	internal static MetaDataPage** ForwardPointer(MetaDataPage** _Arg)
 	{
 		return _Arg;
 	}
 
-	internal static _GUID* dck(_GUID* _Arg)
+	internal static _GUID* ForwardGuid(_GUID* _Arg)
 	{
 		return _Arg;
 	}
 
-	internal static void dcn(FileInformation** _Obj, FileInformation** c)
+	internal static void AssignPointer(FileInformation** _Obj, FileInformation** c)
 	{
 		*_Obj = *c;
 	}
@@ -213,7 +213,7 @@ internal unsafe partial class Module1
 	/// The count is read through a pointer. Above 0x3FFFFFFF, count &lt;&lt; 2 would no longer fit
 	/// in 32 bits, so ars is called before shifting.
 	/// </summary>
-	internal static FileInformation** dco(std.mr* _Al, uint* _Count)
+	internal static FileInformation** AllocatePointersByRef(std.mr* _Al, uint* _Count)
 	{
 		uint count = *_Count;
 		if (0x3fffffff < count)
@@ -227,27 +227,27 @@ internal unsafe partial class Module1
 		return (FileInformation**)block;
 	}
 
-	internal static FileInformation** dcp(FileInformation** _Ptr)
+	internal static FileInformation** ToAddress(FileInformation** _Ptr)
 	{
 		return _Ptr;
 	}
 
-	internal static void dcq(std.mr* __unnamed000, FileInformation** _Ptr, FileInformation** c)
+	internal static void ConstructPointer(std.mr* __unnamed000, FileInformation** _Ptr, FileInformation** c)
 	{
 		*_Ptr = *c;
 	}
 
-	internal static FileInformation** dcs(FileInformation*** _It)
+	internal static FileInformation** GetIteratorValue(FileInformation*** _It)
 	{
 		return *_It;
 	}
 
-	internal static void dct(Session** _Obj, Session** c)
+	internal static void AssignPointer(Session** _Obj, Session** c)
 	{
 		*_Obj = *c;
 	}
 
-	internal static Session** dcu(std.mu* _Al, uint* _Count)
+	internal static Session** AllocatePointersByRef(std.mu* _Al, uint* _Count)
 	{
 		uint count = *_Count;
 		if (0x3fffffff < count)
@@ -259,27 +259,27 @@ internal unsafe partial class Module1
 		return (Session**)block;
 	}
 
-	internal static Session** dcv(Session** _Ptr)
+	internal static Session** ToAddress(Session** _Ptr)
 	{
 		return _Ptr;
 	}
 
-	internal static void dcw(std.mu* __unnamed000, Session** _Ptr, Session** c)
+	internal static void ConstructPointer(std.mu* __unnamed000, Session** _Ptr, Session** c)
 	{
 		*_Ptr = *c;
 	}
 
-	internal static Session** dcy(Session*** _It)
+	internal static Session** GetIteratorValue(Session*** _It)
 	{
 		return *_It;
 	}
 
-	internal static void dcz(MetaDataPage** _Obj, MetaDataPage** c)
+	internal static void AssignPointer(MetaDataPage** _Obj, MetaDataPage** c)
 	{
 		*_Obj = *c;
 	}
 
-	internal static MetaDataPage** dda(std.my* _Al, uint* _Count)
+	internal static MetaDataPage** AllocatePointersByRef(std.my* _Al, uint* _Count)
 	{
 		uint count = *_Count;
 		if (0x3fffffff < count)
@@ -291,17 +291,17 @@ internal unsafe partial class Module1
 		return (MetaDataPage**)block;
 	}
 
-	internal static MetaDataPage** ddb(MetaDataPage** _Ptr)
+	internal static MetaDataPage** ToAddress(MetaDataPage** _Ptr)
 	{
 		return _Ptr;
 	}
 
-	internal static void ddc(std.my* __unnamed000, MetaDataPage** _Ptr, MetaDataPage** c)
+	internal static void ConstructPointer(std.my* __unnamed000, MetaDataPage** _Ptr, MetaDataPage** c)
 	{
 		*_Ptr = *c;
 	}
 
-	internal static MetaDataPage** dde(MetaDataPage*** _It)
+	internal static MetaDataPage** GetIteratorValue(MetaDataPage*** _It)
 	{
 		return *_It;
 	}
@@ -310,7 +310,7 @@ internal unsafe partial class Module1
 	/// A non-null pointer at offset 4 is storage that was never handed over to the list. It is
 	/// freed using the element count at offset 8, so that count must match what was allocated.
 	/// </summary>
-	internal static void ddh(std.mj._Reallocation_guard2* c)
+	internal static void DestroyReallocationGuard(std.mj._Reallocation_guard2* c)
 	{
 		if (*(void**)((byte*)c + 4) != null)
 		{
@@ -333,7 +333,7 @@ internal unsafe partial class Module1
 		}
 	}
 
-	internal static void ddi(std.mj* c, FileInformation** A_0, FileInformation** A_1)
+	internal static void OrphanRange(std.mj* c, FileInformation** A_0, FileInformation** A_1)
 	{
 	}
 
@@ -342,7 +342,7 @@ internal unsafe partial class Module1
 	/// pointer, so the full capacity is released, not just the size. _Newvec must hold _Newcapacity
 	/// elements, and _Newsize must not exceed it. No elements are copied here.
 	/// </summary>
-	internal static void ddk(std.mj* c, FileInformation** _Newvec, uint _Newsize, uint _Newcapacity)
+	internal static void ChangeArray(std.mj* c, FileInformation** _Newvec, uint _Newsize, uint _Newcapacity)
 	{
 		if (*(FileInformation***)c != null)
 		{
@@ -373,7 +373,7 @@ internal unsafe partial class Module1
 	/// <summary>
 	/// Grows by half: a capacity of 10 gives 15, but a request for 20 gives 20.
 	/// </summary>
-	internal static uint ddl(std.mj* c, uint _Newsize)
+	internal static uint CalculateGrowth(std.mj* c, uint _Newsize)
 	{
 		uint capacity = (uint)(*(int*)((byte*)c + 8) - *(int*)c >> 2);
 		// The test is written as a subtraction so that capacity plus half can't wrap. Once the sum
@@ -388,14 +388,14 @@ internal unsafe partial class Module1
 	}
 
 	/// <summary>
-	/// This is the same limit that dco and dew enforce before allocating.
+	/// This is the same limit that AllocatePointersByRef and AllocatePointers enforce before allocating.
 	/// </summary>
-	internal static uint ddm(std.mj* c)
+	internal static uint MaxSize(std.mj* c)
 	{
 		return 1073741823;
 	}
 
-	internal static void ddn(std.ml._Reallocation_guard2* c)
+	internal static void DestroyReallocationGuard(std.ml._Reallocation_guard2* c)
 	{
 		if (*(void**)((byte*)c + 4) != null)
 		{
@@ -418,11 +418,11 @@ internal unsafe partial class Module1
 		}
 	}
 
-	internal static void ddo(std.ml* c, Session** A_0, Session** A_1)
+	internal static void OrphanRange(std.ml* c, Session** A_0, Session** A_1)
 	{
 	}
 
-	internal static void ddq(std.ml* c, Session** _Newvec, uint _Newsize, uint _Newcapacity)
+	internal static void ChangeArray(std.ml* c, Session** _Newvec, uint _Newsize, uint _Newcapacity)
 	{
 		if (*(Session***)c != null)
 		{
@@ -448,7 +448,7 @@ internal unsafe partial class Module1
 		*(Session***)((byte*)c + 8) = _Newvec + _Newcapacity;
 	}
 
-	internal static uint ddr(std.ml* c, uint _Newsize)
+	internal static uint CalculateGrowth(std.ml* c, uint _Newsize)
 	{
 		uint capacity = (uint)(*(int*)((byte*)c + 8) - *(int*)c >> 2);
 		if (capacity <= 1073741823 - (capacity >> 1))
@@ -459,12 +459,12 @@ internal unsafe partial class Module1
 		return 1073741823;
 	}
 
-	internal static uint dds(std.ml* c)
+	internal static uint MaxSize(std.ml* c)
 	{
 		return 1073741823;
 	}
 
-	internal static void ddt(std.mn._Reallocation_guard2* c)
+	internal static void DestroyReallocationGuard(std.mn._Reallocation_guard2* c)
 	{
 		if (*(void**)((byte*)c + 4) != null)
 		{
@@ -487,11 +487,11 @@ internal unsafe partial class Module1
 		}
 	}
 
-	internal static void ddu(std.mn* c, MetaDataPage** A_0, MetaDataPage** A_1)
+	internal static void OrphanRange(std.mn* c, MetaDataPage** A_0, MetaDataPage** A_1)
 	{
 	}
 
-	internal static void ddw(std.mn* c, MetaDataPage** _Newvec, uint _Newsize, uint _Newcapacity)
+	internal static void ChangeArray(std.mn* c, MetaDataPage** _Newvec, uint _Newsize, uint _Newcapacity)
 	{
 		if (*(MetaDataPage***)c != null)
 		{
@@ -517,7 +517,7 @@ internal unsafe partial class Module1
 		*(MetaDataPage***)((byte*)c + 8) = _Newvec + _Newcapacity;
 	}
 
-	internal static uint ddx(std.mn* c, uint _Newsize)
+	internal static uint CalculateGrowth(std.mn* c, uint _Newsize)
 	{
 		uint capacity = (uint)(*(int*)((byte*)c + 8) - *(int*)c >> 2);
 		if (capacity <= 1073741823 - (capacity >> 1))
@@ -528,52 +528,52 @@ internal unsafe partial class Module1
 		return 1073741823;
 	}
 
-	internal static uint ddy(std.mn* c)
+	internal static uint MaxSize(std.mn* c)
 	{
 		return 1073741823;
 	}
 
-	internal static FileInformation** ddz(FileInformation** _Val)
+	internal static FileInformation** GetPointerValue(FileInformation** _Val)
 	{
 		return _Val;
 	}
 
-	internal static FileInformation** dea(FileInformation** _Arg)
+	internal static FileInformation** UnwrapPointer(FileInformation** _Arg)
 	{
 		return _Arg;
 	}
 
-	internal static Session** ded(Session** _Val)
+	internal static Session** GetPointerValue(Session** _Val)
 	{
 		return _Val;
 	}
 
-	internal static Session** dee(Session** _Arg)
+	internal static Session** UnwrapPointer(Session** _Arg)
 	{
 		return _Arg;
 	}
 
-	internal static MetaDataPage** deh(MetaDataPage** _Val)
+	internal static MetaDataPage** GetPointerValue(MetaDataPage** _Val)
 	{
 		return _Val;
 	}
 
-	internal static MetaDataPage** dei(MetaDataPage** _Arg)
+	internal static MetaDataPage** UnwrapPointer(MetaDataPage** _Arg)
 	{
 		return _Arg;
 	}
 
 	/// <summary>
-	/// Hands the built range to the caller. First is set to last so nothing remains for dem to
+	/// Hands the built range to the caller. First is set to last so nothing remains for DestroyUninitializedBackout to
 	/// undo, and the end of the built range is returned.
 	/// </summary>
-	internal static MetaDataPage** del(std.ne* c)
+	internal static MetaDataPage** ReleaseUninitializedBackout(std.ne* c)
 	{
 		*(MetaDataPage***)c = *(MetaDataPage***)((byte*)c + 4);
 		return *(MetaDataPage***)((byte*)c + 4);
 	}
 
-	internal static void dem(std.ne* c)
+	internal static void DestroyUninitializedBackout(std.ne* c)
 	{
 	}
 
@@ -581,7 +581,7 @@ internal unsafe partial class Module1
 	/// Starts with first and last both at _Dest, which is an empty range, and keeps the allocator
 	/// at offset 8.
 	/// </summary>
-	internal static std.ne* den(std.ne* c, MetaDataPage** _Dest, std.my* _Al_)
+	internal static std.ne* InitUninitializedBackout(std.ne* c, MetaDataPage** _Dest, std.my* _Al_)
 	{
 		*(MetaDataPage***)c = _Dest;
 		*(MetaDataPage***)((byte*)c + 4) = _Dest;
@@ -589,17 +589,17 @@ internal unsafe partial class Module1
 		return c;
 	}
 
-	internal static Session** deo(std.nd* c)
+	internal static Session** ReleaseUninitializedBackout(std.nd* c)
 	{
 		*(Session***)c = *(Session***)((byte*)c + 4);
 		return *(Session***)((byte*)c + 4);
 	}
 
-	internal static void dep(std.nd* c)
+	internal static void DestroyUninitializedBackout(std.nd* c)
 	{
 	}
 
-	internal static std.nd* deq(std.nd* c, Session** _Dest, std.mu* _Al_)
+	internal static std.nd* InitUninitializedBackout(std.nd* c, Session** _Dest, std.mu* _Al_)
 	{
 		*(Session***)c = _Dest;
 		*(Session***)((byte*)c + 4) = _Dest;
@@ -607,17 +607,17 @@ internal unsafe partial class Module1
 		return c;
 	}
 
-	internal static FileInformation** der(std.nc* c)
+	internal static FileInformation** ReleaseUninitializedBackout(std.nc* c)
 	{
 		*(FileInformation***)c = *(FileInformation***)((byte*)c + 4);
 		return *(FileInformation***)((byte*)c + 4);
 	}
 
-	internal static void des(std.nc* c)
+	internal static void DestroyUninitializedBackout(std.nc* c)
 	{
 	}
 
-	internal static std.nc* det(std.nc* c, FileInformation** _Dest, std.mr* _Al_)
+	internal static std.nc* InitUninitializedBackout(std.nc* c, FileInformation** _Dest, std.mr* _Al_)
 	{
 		*(FileInformation***)c = _Dest;
 		*(FileInformation***)((byte*)c + 4) = _Dest;
@@ -625,12 +625,12 @@ internal unsafe partial class Module1
 		return c;
 	}
 
-	internal static uint deu(std.mr* A_0)
+	internal static uint AllocatorMaxSize(std.mr* A_0)
 	{
 		return 1073741823;
 	}
 
-	internal static std.mr* dtb(std.mj* c)
+	internal static std.mr* GetAllocatorConst(std.mj* c)
 	{
 		return (std.mr*)c;
 	}
@@ -639,16 +639,16 @@ internal unsafe partial class Module1
 	/// Returns the capacity, measured from first at offset 0 to end at offset 8, with 4-byte
 	/// elements.
 	/// </summary>
-	internal static uint dev(std.mj* c)
+	internal static uint Capacity(std.mj* c)
 	{
 		return *(uint*)((byte*)c + 8) - *(uint*)c >> 2;
 	}
 
 	/// <summary>
-	/// Unlike dco, this takes the count by value, but the same 0x3FFFFFFF limit and null-for-zero
+	/// Unlike AllocatePointersByRef, this takes the count by value, but the same 0x3FFFFFFF limit and null-for-zero
 	/// rule apply.
 	/// </summary>
-	internal static FileInformation** dew(std.mr* c, uint _Count)
+	internal static FileInformation** AllocatePointers(std.mr* c, uint _Count)
 	{
 		if (_Count > 1073741823)
 		{
@@ -659,22 +659,22 @@ internal unsafe partial class Module1
 		return (FileInformation**)block;
 	}
 
-	internal static uint dex(std.mu* A_0)
+	internal static uint AllocatorMaxSize(std.mu* A_0)
 	{
 		return 1073741823;
 	}
 
-	internal static std.mu* dtc(std.ml* c)
+	internal static std.mu* GetAllocatorConst(std.ml* c)
 	{
 		return (std.mu*)c;
 	}
 
-	internal static uint dey(std.ml* c)
+	internal static uint Capacity(std.ml* c)
 	{
 		return *(uint*)((byte*)c + 8) - *(uint*)c >> 2;
 	}
 
-	internal static Session** dez(std.mu* c, uint _Count)
+	internal static Session** AllocatePointers(std.mu* c, uint _Count)
 	{
 		if (_Count > 1073741823)
 		{
@@ -685,22 +685,22 @@ internal unsafe partial class Module1
 		return (Session**)block;
 	}
 
-	internal static uint dfa(std.my* A_0)
+	internal static uint AllocatorMaxSize(std.my* A_0)
 	{
 		return 1073741823;
 	}
 
-	internal static std.my* dtd(std.mn* c)
+	internal static std.my* GetAllocatorConst(std.mn* c)
 	{
 		return (std.my*)c;
 	}
 
-	internal static uint dfb(std.mn* c)
+	internal static uint Capacity(std.mn* c)
 	{
 		return *(uint*)((byte*)c + 8) - *(uint*)c >> 2;
 	}
 
-	internal static MetaDataPage** dfc(std.my* c, uint _Count)
+	internal static MetaDataPage** AllocatePointers(std.my* c, uint _Count)
 	{
 		if (_Count > 1073741823)
 		{
@@ -711,89 +711,89 @@ internal unsafe partial class Module1
 		return (MetaDataPage**)block;
 	}
 
-	internal static FileInformation** dfe(FileInformation*** _Val)
+	internal static FileInformation** LoadPointer(FileInformation*** _Val)
 	{
 		return *_Val;
 	}
 
-	internal static FileInformation** dff(FileInformation** _Arg)
+	internal static FileInformation** UnfancyPointer(FileInformation** _Arg)
 	{
 		return _Arg;
 	}
 
-	internal static void dfg(std.mr* __unnamed000, FileInformation** _Ptr, FileInformation** c)
+	internal static void ConstructPointerValue(std.mr* __unnamed000, FileInformation** _Ptr, FileInformation** c)
 	{
 		*_Ptr = *c;
 	}
 
-	internal static Session** dfi(Session*** _Val)
+	internal static Session** LoadPointer(Session*** _Val)
 	{
 		return *_Val;
 	}
 
-	internal static Session** dfj(Session** _Arg)
+	internal static Session** UnfancyPointer(Session** _Arg)
 	{
 		return _Arg;
 	}
 
-	internal static void dfk(std.mu* __unnamed000, Session** _Ptr, Session** c)
+	internal static void ConstructPointerValue(std.mu* __unnamed000, Session** _Ptr, Session** c)
 	{
 		*_Ptr = *c;
 	}
 
-	internal static MetaDataPage** dfm(MetaDataPage*** _Val)
+	internal static MetaDataPage** LoadPointer(MetaDataPage*** _Val)
 	{
 		return *_Val;
 	}
 
-	internal static MetaDataPage** dfn(MetaDataPage** _Arg)
+	internal static MetaDataPage** UnfancyPointer(MetaDataPage** _Arg)
 	{
 		return _Arg;
 	}
 
-	internal static void dfo(std.my* __unnamed000, MetaDataPage** _Ptr, MetaDataPage** c)
+	internal static void ConstructPointerValue(std.my* __unnamed000, MetaDataPage** _Ptr, MetaDataPage** c)
 	{
 		*_Ptr = *c;
 	}
 
-	internal static std.mr* dte(std.mq* c)
+	internal static std.mr* GetAllocatorConst(std.mq* c)
 	{
 		return (std.mr*)c;
 	}
 
-	internal static std.mu* dtf(std.mt* c)
+	internal static std.mu* GetAllocatorConst(std.mt* c)
 	{
 		return (std.mu*)c;
 	}
 
-	internal static std.my* dtg(std.mw* c)
+	internal static std.my* GetAllocatorConst(std.mw* c)
 	{
 		return (std.my*)c;
 	}
 
-	internal static void dfp(FileInformation*** _Val, int* _Off)
+	internal static void SeekIterator(FileInformation*** _Val, int* _Off)
 	{
 	}
 
-	internal static FileInformation*** dfq(FileInformation*** _Arg)
-	{
-		return _Arg;
-	}
-
-	internal static void dfs(Session*** _Val, int* _Off)
-	{
-	}
-
-	internal static Session*** dft(Session*** _Arg)
+	internal static FileInformation*** ForwardPointerRef(FileInformation*** _Arg)
 	{
 		return _Arg;
 	}
 
-	internal static void dfv(MetaDataPage*** _Val, int* _Off)
+	internal static void SeekIterator(Session*** _Val, int* _Off)
 	{
 	}
 
-	internal static MetaDataPage*** dfw(MetaDataPage*** _Arg)
+	internal static Session*** ForwardPointerRef(Session*** _Arg)
+	{
+		return _Arg;
+	}
+
+	internal static void SeekIterator(MetaDataPage*** _Val, int* _Off)
+	{
+	}
+
+	internal static MetaDataPage*** ForwardPointerRef(MetaDataPage*** _Arg)
 	{
 		return _Arg;
 	}
@@ -806,26 +806,26 @@ internal unsafe partial class Module1
 		return _Where;
 	}
 
-	internal static std.ni* dfy(std.ni* c)
+	internal static std.ni* InitIterator(std.ni* c)
 	{
 		*(uint*)c = 0;
 		return c;
 	}
 
-	internal static std.nj* dgb(std.nj* c)
+	internal static std.nj* InitIterator(std.nj* c)
 	{
 		*(uint*)c = 0;
 		return c;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static bool dgc(std.nk* c, std.nk* _Right)
+	internal static bool NotEqual(std.nk* c, std.nk* _Right)
 	{
 		// Two iterators differ when they hold different element addresses.
 		return *(uint*)c != *(uint*)_Right;
 	}
 
-	internal static std.nk* dgd(std.nk* c)
+	internal static std.nk* InitIterator(std.nk* c)
 	{
 		*(uint*)c = 0;
 		return c;
@@ -834,43 +834,43 @@ internal unsafe partial class Module1
 	/// <summary>
 	/// Advances by one element, which is a 4-byte pointer.
 	/// </summary>
-	internal static std.nj* dge(std.nj* c)
+	internal static std.nj* Increment(std.nj* c)
 	{
 		*(int*)c = *(int*)c + 4;
 		return c;
 	}
 
-	internal static BatchLogItem** dgf(std.nj* c)
+	internal static BatchLogItem** Dereference(std.nj* c)
 	{
 		return *(BatchLogItem***)c;
 	}
 
-	internal static uint dgg(std.nl* c)
+	internal static uint Size(std.nl* c)
 	{
 		return *(uint*)((byte*)c + 4) - *(uint*)c >> 2;
 	}
 
-	internal static std.nj* dgh(std.nl* c, std.nj* k)
+	internal static std.nj* End(std.nl* c, std.nj* k)
 	{
 		*(uint*)k = *(uint*)((byte*)c + 4);
 		return k;
 	}
 
-	internal static std.nj* dgi(std.nl* c, std.nj* k)
+	internal static std.nj* Begin(std.nl* c, std.nj* k)
 	{
 		*(uint*)k = *(uint*)c;
 		return k;
 	}
 
 	/// <summary>
-	/// Tears the list down through dhq, leaving it empty with no storage.
+	/// Tears the list down through FreeVector, leaving it empty with no storage.
 	/// </summary>
-	internal static void dgj(std.nl* c)
+	internal static void DestroyVector(std.nl* c)
 	{
-		dhq(c);
+		FreeVector(c);
 	}
 
-	internal static std.nl* dgk(std.nl* c)
+	internal static std.nl* InitVector(std.nl* c)
 	{
 		*(uint*)c = 0;
 		*(uint*)((byte*)c + 4) = 0;
@@ -879,51 +879,51 @@ internal unsafe partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static bool dgl(std.nm* c, std.nm* _Right)
+	internal static bool NotEqual(std.nm* c, std.nm* _Right)
 	{
 		return *(uint*)c != *(uint*)_Right;
 	}
 
-	internal static std.nm* dgm(std.nm* c)
+	internal static std.nm* InitIterator(std.nm* c)
 	{
 		*(uint*)c = 0;
 		return c;
 	}
 
-	internal static std.ni* dgn(std.ni* c)
+	internal static std.ni* Increment(std.ni* c)
 	{
 		*(int*)c = *(int*)c + 4;
 		return c;
 	}
 
-	internal static BatchLog** dgo(std.ni* c)
+	internal static BatchLog** Dereference(std.ni* c)
 	{
 		return *(BatchLog***)c;
 	}
 
-	internal static uint dgp(std.nn* c)
+	internal static uint Size(std.nn* c)
 	{
 		return *(uint*)((byte*)c + 4) - *(uint*)c >> 2;
 	}
 
-	internal static std.ni* dgq(std.nn* c, std.ni* k)
+	internal static std.ni* End(std.nn* c, std.ni* k)
 	{
 		*(uint*)k = *(uint*)((byte*)c + 4);
 		return k;
 	}
 
-	internal static std.ni* dgr(std.nn* c, std.ni* k)
+	internal static std.ni* Begin(std.nn* c, std.ni* k)
 	{
 		*(uint*)k = *(uint*)c;
 		return k;
 	}
 
-	internal static void dgs(std.nn* c)
+	internal static void DestroyVector(std.nn* c)
 	{
-		dhy(c);
+		FreeVector(c);
 	}
 
-	internal static std.nn* dgt(std.nn* c)
+	internal static std.nn* InitVector(std.nn* c)
 	{
 		*(uint*)c = 0;
 		*(uint*)((byte*)c + 4) = 0;
@@ -935,7 +935,7 @@ internal unsafe partial class Module1
 	/// The index is compared as a uint, so a negative index fails the same bound as one at or past
 	/// the count, and dij is called in both cases. The list is read from offset 4 of c.
 	/// </summary>
-	internal static BatchLogItem** dgu(nh* c, int index)
+	internal static BatchLogItem** GetItem(nh* c, int index)
 	{
 		std.no* items = *(std.no**)((byte*)c + 4);
 		if ((uint)(*(int*)((byte*)items + 4) - *(int*)items >> 2) <= (uint)index)
@@ -947,21 +947,21 @@ internal unsafe partial class Module1
 		return *(BatchLogItem***)items + index;
 	}
 
-	internal static void dgv(nh* c, BatchLogItem** item)
+	internal static void AddItem(nh* c, BatchLogItem** item)
 	{
 		did(*(std.nl**)((byte*)c + 4), item);
 	}
 
-	internal static int dgw(nh* c)
+	internal static int GetCount(nh* c)
 	{
 		std.no* items = *(std.no**)((byte*)c + 4);
 		return *(int*)((byte*)items + 4) - *(int*)items >> 2;
 	}
 
 	/// <summary>
-	/// Same clear as dhs, but reached through the list at offset 4 of c. The capacity is kept.
+	/// Same clear as the BatchLogItem Clear, but reached through the list at offset 4 of c. The capacity is kept.
 	/// </summary>
-	internal static void dgx(nh* c)
+	internal static void ClearItems(nh* c)
 	{
 		std.no* items = *(std.no**)((byte*)c + 4);
 		if (*(int*)items != *(int*)((byte*)items + 4))
@@ -971,9 +971,9 @@ internal unsafe partial class Module1
 	}
 
 	/// <summary>
-	/// Same bound rule as dgu, with dip called on failure.
+	/// Same bound rule as the BatchLogItem GetItem, with dip called on failure.
 	/// </summary>
-	internal static BatchLog** dgz(ng* c, int index)
+	internal static BatchLog** GetItem(ng* c, int index)
 	{
 		std.nr* items = *(std.nr**)((byte*)c + 4);
 		if ((uint)(*(int*)((byte*)items + 4) - *(int*)items >> 2) <= (uint)index)
@@ -983,18 +983,18 @@ internal unsafe partial class Module1
 		return *(BatchLog***)items + index;
 	}
 
-	internal static void dha(ng* c, BatchLog** item)
+	internal static void AddItem(ng* c, BatchLog** item)
 	{
 		dif(*(std.nn**)((byte*)c + 4), item);
 	}
 
-	internal static int dhb(ng* c)
+	internal static int GetCount(ng* c)
 	{
 		std.nr* items = *(std.nr**)((byte*)c + 4);
 		return *(int*)((byte*)items + 4) - *(int*)items >> 2;
 	}
 
-	internal static void dhc(ng* c)
+	internal static void ClearItems(ng* c)
 	{
 		std.nr* items = *(std.nr**)((byte*)c + 4);
 		if (*(int*)items != *(int*)((byte*)items + 4))
@@ -1003,24 +1003,24 @@ internal unsafe partial class Module1
 		}
 	}
 
-	internal static std.nj* dgb(std.nj* c, BatchLogItem** A_0, std._Container_base0* A_1)
+	internal static std.nj* InitIterator(std.nj* c, BatchLogItem** A_0, std._Container_base0* A_1)
 	{
 		*(BatchLogItem***)c = A_0;
 		return c;
 	}
 
-	internal static std.ni* dfy(std.ni* c, BatchLog** A_0, std._Container_base0* A_1)
+	internal static std.ni* InitIterator(std.ni* c, BatchLog** A_0, std._Container_base0* A_1)
 	{
 		*(BatchLog***)c = A_0;
 		return c;
 	}
 
-	internal static std.no* dhg(std.no* _Val)
+	internal static std.no* MoveVectorValue(std.no* _Val)
 	{
 		return _Val;
 	}
 
-	internal static std.np* dhh(std.np* c, std._Zero_then_variadic_args_t A_0)
+	internal static std.np* InitVectorPair(std.np* c, std._Zero_then_variadic_args_t A_0)
 	{
 		*(uint*)c = 0;
 		*(uint*)((byte*)c + 4) = 0;
@@ -1028,12 +1028,12 @@ internal unsafe partial class Module1
 		return c;
 	}
 
-	internal static std.nr* dhj(std.nr* _Val)
+	internal static std.nr* MoveVectorValue(std.nr* _Val)
 	{
 		return _Val;
 	}
 
-	internal static std.ns* dhk(std.ns* c, std._Zero_then_variadic_args_t A_0)
+	internal static std.ns* InitVectorPair(std.ns* c, std._Zero_then_variadic_args_t A_0)
 	{
 		*(uint*)c = 0;
 		*(uint*)((byte*)c + 4) = 0;
@@ -1042,29 +1042,29 @@ internal unsafe partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static bool dhm(std.nk* c, std.nk* _Right)
+	internal static bool Equal(std.nk* c, std.nk* _Right)
 	{
 		return *(uint*)c == *(uint*)_Right;
 	}
 
-	internal static std.nk* dhn(std.nk* c)
+	internal static std.nk* Increment(std.nk* c)
 	{
 		*(int*)c = *(int*)c + 4;
 		return c;
 	}
 
-	internal static BatchLogItem** dho(std.nk* c)
+	internal static BatchLogItem** Dereference(std.nk* c)
 	{
 		return *(BatchLogItem***)c;
 	}
 
-	internal static std.nk* dgd(std.nk* c, BatchLogItem** _Parg, std._Container_base0* _Pvector)
+	internal static std.nk* InitIterator(std.nk* c, BatchLogItem** _Parg, std._Container_base0* _Pvector)
 	{
 		*(BatchLogItem***)c = _Parg;
 		return c;
 	}
 
-	internal static std.nq* dhp(std.nl* c)
+	internal static std.nq* GetAllocator(std.nl* c)
 	{
 		return (std.nq*)c;
 	}
@@ -1073,7 +1073,7 @@ internal unsafe partial class Module1
 	/// Releases the storage and zeroes all three pointers, so the list reads as empty with no
 	/// storage. A list whose first is already null is left as it is, so a second call does nothing.
 	/// </summary>
-	internal static void dhq(std.nl* c)
+	internal static void FreeVector(std.nl* c)
 	{
 		if (*(int*)c != 0)
 		{
@@ -1100,9 +1100,9 @@ internal unsafe partial class Module1
 	}
 
 	/// <summary>
-	/// Same unsigned bound as dgu. Here the position is already unsigned, so no cast is needed.
+	/// Same unsigned bound as the BatchLogItem GetItem. Here the position is already unsigned, so no cast is needed.
 	/// </summary>
-	internal static BatchLogItem** dhr(std.nl* c, uint _Pos)
+	internal static BatchLogItem** At(std.nl* c, uint _Pos)
 	{
 		if ((*(uint*)((byte*)c + 4) - *(uint*)c >> 2) <= _Pos)
 		{
@@ -1112,9 +1112,9 @@ internal unsafe partial class Module1
 	}
 
 	/// <summary>
-	/// Clears without freeing. Compare with dhq, which also releases the storage.
+	/// Clears without freeing. Compare with the BatchLogItem FreeVector, which also releases the storage.
 	/// </summary>
-	internal static void dhs(std.nl* c)
+	internal static void Clear(std.nl* c)
 	{
 		if (*(int*)c != *(int*)((byte*)c + 4))
 		{
@@ -1122,43 +1122,43 @@ internal unsafe partial class Module1
 		}
 	}
 
-	internal static void dht(std.nl* c, BatchLogItem** _Val)
+	internal static void PushBack(std.nl* c, BatchLogItem** _Val)
 	{
 		did(c, _Val);
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static bool dhu(std.nm* c, std.nm* _Right)
+	internal static bool Equal(std.nm* c, std.nm* _Right)
 	{
 		return *(uint*)c == *(uint*)_Right;
 	}
 
-	internal static std.nm* dhv(std.nm* c)
+	internal static std.nm* Increment(std.nm* c)
 	{
 		*(int*)c = *(int*)c + 4;
 		return c;
 	}
 
-	internal static BatchLog** dhw(std.nm* c)
+	internal static BatchLog** Dereference(std.nm* c)
 	{
 		return *(BatchLog***)c;
 	}
 
-	internal static std.nm* dgm(std.nm* c, BatchLog** _Parg, std._Container_base0* _Pvector)
+	internal static std.nm* InitIterator(std.nm* c, BatchLog** _Parg, std._Container_base0* _Pvector)
 	{
 		*(BatchLog***)c = _Parg;
 		return c;
 	}
 
-	internal static std.nt* dhx(std.nn* c)
+	internal static std.nt* GetAllocator(std.nn* c)
 	{
 		return (std.nt*)c;
 	}
 
 	/// <summary>
-	/// Same release-and-zero rule as dhq, applied to the BatchLog list.
+	/// Same release-and-zero rule as the BatchLogItem FreeVector, applied to the BatchLog list.
 	/// </summary>
-	internal static void dhy(std.nn* c)
+	internal static void FreeVector(std.nn* c)
 	{
 		if (*(int*)c != 0)
 		{
@@ -1184,7 +1184,7 @@ internal unsafe partial class Module1
 		}
 	}
 
-	internal static BatchLog** dhz(std.nn* c, uint _Pos)
+	internal static BatchLog** At(std.nn* c, uint _Pos)
 	{
 		if ((*(uint*)((byte*)c + 4) - *(uint*)c >> 2) <= _Pos)
 		{
@@ -1193,7 +1193,7 @@ internal unsafe partial class Module1
 		return *(BatchLog***)c + _Pos;
 	}
 
-	internal static void dia(std.nn* c)
+	internal static void Clear(std.nn* c)
 	{
 		if (*(int*)c != *(int*)((byte*)c + 4))
 		{
@@ -1201,29 +1201,29 @@ internal unsafe partial class Module1
 		}
 	}
 
-	internal static void dib(std.nn* c, BatchLog** _Val)
+	internal static void PushBack(std.nn* c, BatchLog** _Val)
 	{
 		dif(c, _Val);
 	}
 
-	internal static void dic(BatchLogItem** _First, BatchLogItem** _Last, std.nq* _Al)
+	internal static void DestroyRange(BatchLogItem** _First, BatchLogItem** _Last, std.nq* _Al)
 	{
 	}
 
-	internal static void die(BatchLog** _First, BatchLog** _Last, std.nt* _Al)
+	internal static void DestroyRange(BatchLog** _First, BatchLog** _Last, std.nt* _Al)
 	{
 	}
 
-	internal static std.nq* dig(std.np* c)
+	internal static std.nq* GetAllocator(std.np* c)
 	{
 		return (std.nq*)c;
 	}
 
-	internal static void dih(std.nk* c, std.nk* _Right)
+	internal static void CompatIterators(std.nk* c, std.nk* _Right)
 	{
 	}
 
-	internal static std.no* dii(std.no* c)
+	internal static std.no* InitVectorValue(std.no* c)
 	{
 		*(uint*)c = 0;
 		*(uint*)((byte*)c + 4) = 0;
@@ -1232,9 +1232,9 @@ internal unsafe partial class Module1
 	}
 
 	/// <summary>
-	/// Same large-block release rule as dbm.
+	/// Same large-block release rule as the FileInformation DeallocatePointers.
 	/// </summary>
-	internal static void dik(std.nq* c, BatchLogItem** _Ptr, uint _Count)
+	internal static void DeallocatePointers(std.nq* c, BatchLogItem** _Ptr, uint _Count)
 	{
 		uint byteCount = _Count << 2;
 		void* block = _Ptr;
@@ -1254,21 +1254,21 @@ internal unsafe partial class Module1
 		delete(block, byteCount);
 	}
 
-	internal static std.nq* dil(std.nq* c)
+	internal static std.nq* GetAllocatorSelf(std.nq* c)
 	{
 		return c;
 	}
 
-	internal static std.nt* dim(std.ns* c)
+	internal static std.nt* GetAllocator(std.ns* c)
 	{
 		return (std.nt*)c;
 	}
 
-	internal static void din(std.nm* c, std.nm* _Right)
+	internal static void CompatIterators(std.nm* c, std.nm* _Right)
 	{
 	}
 
-	internal static std.nr* dio(std.nr* c)
+	internal static std.nr* InitVectorValue(std.nr* c)
 	{
 		*(uint*)c = 0;
 		*(uint*)((byte*)c + 4) = 0;
@@ -1277,9 +1277,9 @@ internal unsafe partial class Module1
 	}
 
 	/// <summary>
-	/// Same large-block release rule as dbm.
+	/// Same large-block release rule as the FileInformation DeallocatePointers.
 	/// </summary>
-	internal static void diq(std.nt* c, BatchLog** _Ptr, uint _Count)
+	internal static void DeallocatePointers(std.nt* c, BatchLog** _Ptr, uint _Count)
 	{
 		uint byteCount = _Count << 2;
 		void* block = _Ptr;
@@ -1299,7 +1299,7 @@ internal unsafe partial class Module1
 		delete(block, byteCount);
 	}
 
-	internal static std.nt* dir(std.nt* c)
+	internal static std.nt* GetAllocatorSelf(std.nt* c)
 	{
 		return c;
 	}
