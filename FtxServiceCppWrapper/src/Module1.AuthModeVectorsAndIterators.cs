@@ -235,8 +235,9 @@ internal unsafe partial class Module1
     }
 
     /// <summary>
-    /// Frees _Count elements at _Ptr using the same large-block rule as the AuthMode FreeVector. _Count must be the
-    /// count the block was allocated with, because the 4096-byte test depends on it.
+    /// Frees _Count elements at _Ptr using the same large-block rule as the AuthMode FreeVector.
+    /// _Count must be the count the block was allocated with, because the 4096-byte test depends on
+    /// it.
     /// </summary>
     internal static unsafe void DeallocateAuthModes(std.hu* c, Definitions.AuthMode.Values* _Ptr, uint _Count) {
         uint size;
@@ -1018,8 +1019,8 @@ internal unsafe partial class Module1
     }
 
     /// <summary>
-    /// Frees the file-entry vector with the same size and back-pointer rules as the AuthMode FreeVector, then zeroes
-    /// all three pointers.
+    /// Frees the file-entry vector with the same size and back-pointer rules as the AuthMode
+    /// FreeVector, then zeroes all three pointers.
     /// </summary>
     internal static unsafe void FreeVector(std.mj* c) {
         void* block;

@@ -120,8 +120,8 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Hands ownership of the node at byte 4 to the caller and nulls the field, so a later FreeTempNode will
-    /// not free it.
+    /// Hands ownership of the node at byte 4 to the caller and nulls the field, so a later
+    /// FreeTempNode will not free it.
     /// </summary>
     internal static unsafe std.jy* ReleaseTempNode(std.ko* _This_arg)
     {
@@ -226,8 +226,8 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// 89478485 is the node count limit that TreeMaxSize and NodeAllocatorMaxSize report. Once the count at byte 4 reaches
-    /// it, awd runs.
+    /// 89478485 is the node count limit that TreeMaxSize and NodeAllocatorMaxSize report. Once the
+    /// count at byte 4 reaches it, awd runs.
     /// </summary>
     internal static unsafe void CheckTreeGrowth(std.jx* _This_arg)
     {
@@ -378,8 +378,8 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Same release rule as DeallocateStrings, but for 48-byte tree nodes. _Count must match the count given to
-    /// AllocateNodes.
+    /// Same release rule as DeallocateStrings, but for 48-byte tree nodes. _Count must match the
+    /// count given to AllocateNodes.
     /// </summary>
     internal static unsafe void DeallocateNodes(std.ke* _Al, std.jy* _Ptr, uint _Count)
     {
@@ -434,7 +434,8 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Allocation counterpart of DeallocateStrings. The count is read through a pointer and is not modified.
+    /// Allocation counterpart of DeallocateStrings. The count is read through a pointer and is not
+    /// modified.
     /// </summary>
     internal static unsafe FtxString* AllocateStrings(std.kd* _Al, uint* _Count)
     {
@@ -456,8 +457,8 @@ internal partial class Module1
         }
         else if (_Bytes >= 4096u)
         {
-            // Large requests go through auj so that DeallocateStrings can later find the real block start behind
-            // the pointer.
+            // Large requests go through auj so that DeallocateStrings can later find the real block
+            // start behind the pointer.
             _Ptr = auj(_Bytes);
         }
         else
@@ -605,7 +606,8 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Identical to DeallocateNodes. Any change to the large-block rule has to be made in DeallocateStrings, DeallocateNodes, DeallocateNodeArray and the MetaDataBase FreeVector
+    /// Identical to DeallocateNodes. Any change to the large-block rule has to be made in
+    /// DeallocateStrings, DeallocateNodes, DeallocateNodeArray and the MetaDataBase FreeVector
     /// together.
     /// </summary>
     internal static unsafe void DeallocateNodeArray(std.ke* _Al, std.jy* _Ptr, uint _Count)
@@ -683,8 +685,8 @@ internal partial class Module1
     internal static unsafe void EraseSubtree(std.jz* _This_arg, std.ke* _Al, std.jy* _Rootnode)
     {
         std.jy* _Oldnode;
-        // A nonzero byte 13 marks the node where the walk stops. The sentinel built by CreateHeadNode has
-        // this byte set, so the sentinel is never freed here.
+        // A nonzero byte 13 marks the node where the walk stops. The sentinel built by
+        // CreateHeadNode has this byte set, so the sentinel is never freed here.
         if (*(sbyte*)((byte*)_Rootnode + 13) == 0)
         {
             do
@@ -701,8 +703,8 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Returns the byte size for _Count nodes. It applies the same 89478485 ceiling as AllocateNodes, so the
-    /// product cannot wrap.
+    /// Returns the byte size for _Count nodes. It applies the same 89478485 ceiling as
+    /// AllocateNodes, so the product cannot wrap.
     /// </summary>
     internal static uint StringNodeArrayBytes(uint _Count)
     {

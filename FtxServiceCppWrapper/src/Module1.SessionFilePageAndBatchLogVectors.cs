@@ -64,8 +64,9 @@ internal unsafe partial class Module1
 	{
 		uint byteCount = _Count << 2;
 		void* block = _Ptr;
-		// Blocks of 0x1000 bytes or more are taken from auj by the AllocatePointersByRef and AllocatePointers overloads.
-		// Freeing must use the same threshold, or a block goes down the wrong release path.
+		// Blocks of 0x1000 bytes or more are taken from auj by the AllocatePointersByRef and
+		// AllocatePointers overloads. Freeing must use the same threshold, or a block goes down the
+		// wrong release path.
 		if (0x1000 <= byteCount)
 		{
 			// For large blocks the size handed to delete grows by 0x23. For example, 1024 pointers
@@ -564,8 +565,8 @@ internal unsafe partial class Module1
 	}
 
 	/// <summary>
-	/// Hands the built range to the caller. First is set to last so nothing remains for DestroyUninitializedBackout to
-	/// undo, and the end of the built range is returned.
+	/// Hands the built range to the caller. First is set to last so nothing remains for
+	/// DestroyUninitializedBackout to undo, and the end of the built range is returned.
 	/// </summary>
 	internal static MetaDataPage** ReleaseUninitializedBackout(std.ne* c)
 	{
@@ -645,8 +646,8 @@ internal unsafe partial class Module1
 	}
 
 	/// <summary>
-	/// Unlike AllocatePointersByRef, this takes the count by value, but the same 0x3FFFFFFF limit and null-for-zero
-	/// rule apply.
+	/// Unlike AllocatePointersByRef, this takes the count by value, but the same 0x3FFFFFFF limit
+	/// and null-for-zero rule apply.
 	/// </summary>
 	internal static FileInformation** AllocatePointers(std.mr* c, uint _Count)
 	{
@@ -959,7 +960,8 @@ internal unsafe partial class Module1
 	}
 
 	/// <summary>
-	/// Same clear as the BatchLogItem Clear, but reached through the list at offset 4 of c. The capacity is kept.
+	/// Same clear as the BatchLogItem Clear, but reached through the list at offset 4 of c. The
+	/// capacity is kept.
 	/// </summary>
 	internal static void ClearItems(nh* c)
 	{
@@ -1100,7 +1102,8 @@ internal unsafe partial class Module1
 	}
 
 	/// <summary>
-	/// Same unsigned bound as the BatchLogItem GetItem. Here the position is already unsigned, so no cast is needed.
+	/// Same unsigned bound as the BatchLogItem GetItem. Here the position is already unsigned, so
+	/// no cast is needed.
 	/// </summary>
 	internal static BatchLogItem** At(std.nl* c, uint _Pos)
 	{
@@ -1112,7 +1115,8 @@ internal unsafe partial class Module1
 	}
 
 	/// <summary>
-	/// Clears without freeing. Compare with the BatchLogItem FreeVector, which also releases the storage.
+	/// Clears without freeing. Compare with the BatchLogItem FreeVector, which also releases the
+	/// storage.
 	/// </summary>
 	internal static void Clear(std.nl* c)
 	{
